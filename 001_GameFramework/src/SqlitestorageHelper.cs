@@ -1,0 +1,156 @@
+using GameFramework;
+using GameFramework.Localstorage;
+using LuaInterface;
+using Mono.Data.Sqlite;
+using System;
+using System.Collections;
+using UnityEngine;
+
+public class SqlitestorageHelper : ILocalstorageHelper
+{
+    private SqliteConnection connection;
+    private SqliteCommand command;
+
+    public event EventHandler<LocalstorageConnectSuccessEventArgs> ConnectSuccessEventHandler;
+
+    public event EventHandler<LocalstorageConnectFaildEventArgs> ConnectFaildEventHandler;
+
+    public void Open(string ConnectionString)
+    {
+        connection = new SqliteConnection("data source=" + Application.persistentDataPath + "/" + ConnectionString);
+        try
+        {
+            connection.Open();
+            command = connection.CreateCommand();
+            ConnectSuccessEventHandler(this, new LocalstorageConnectSuccessEventArgs(this));
+        }
+        catch (Exception e)
+        {
+            ConnectFaildEventHandler(this, new LocalstorageConnectFaildEventArgs(this, e.Message));
+        }
+    }
+
+    /// <summary>
+    /// 关闭连接
+    /// </summary>
+    public void Close()
+    {
+        connection.Close();
+    }
+
+    /// <summary>
+    /// 执行无返回查询语句
+    /// </summary>
+    /// <param name="QueryString"></param>
+    /// <returns></returns>
+    public int ExecuteQuery(string QueryString)
+    {
+        command.CommandText = QueryString;
+        return command.ExecuteNonQuery();
+    }
+
+    /// <summary>
+    /// 插入数据
+    /// </summary>
+    /// <typeparam name="T"></typeparam>
+    /// <param name="Table"></param>
+    /// <param name="Data"></param>
+    /// <returns></returns>
+    public int Insert<T>(string Table, T Data)
+    {
+        command.CommandText = string.Format("insert into {0} {1}", Table, InsertLuaTable(Data));
+        return command.ExecuteNonQuery();
+    }
+
+    /// <summary>
+    /// 查询数据
+    /// </summary>
+    /// <typeparam name="T"></typeparam>
+    /// <param name="QueryString"></param>
+    /// <returns></returns>
+    public T[] Select<T>(string QueryString)
+    {
+        command.CommandText = QueryString;
+        using (var reader = command.ExecuteReader())
+        {
+            string result = "{";
+            string[] names = new string[reader.FieldCount];
+            for (int i = 0; i < reader.FieldCount; i++)
+            {
+                names[i] = reader.GetName(i);
+            }
+            while (reader.Read())
+            {
+                result += "{";
+                for (int i = 0; i < names.Length; i++)
+                {
+                    result += names[i] + "=\"" + reader[names[i]].ToString() + "\",";
+                }
+                result = result.TrimEnd(',') + "},";
+            }
+
+            var TResult = result.TrimEnd(',') + "}";
+            return new T[] { (T)(object)TResult };
+        }
+    }
+
+    /// <summary>
+    /// 更新数据
+    /// </summary>
+    /// <typeparam name="T"></typeparam>
+    /// <param name="Table"></param>
+    /// <param name="Key"></param>
+    /// <param name="Data"></param>
+    /// <returns></returns>
+    public int Update<T>(string Table, string Key, T Data)
+    {
+        command.CommandText = string.Format("update {0} set {1} where {2}", Table, UpdateLuaTable(Data), Key);
+        return command.ExecuteNonQuery();
+    }
+
+    /// <summary>
+    /// 删除数据
+    /// </summary>
+    /// <param name="Table"></param>
+    /// <param name="Key"></param>
+    /// <returns></returns>
+    public  int Delete(string Table, string Key)
+    {
+        command.CommandText = string.Format("delete from {0} where {1}", Table, Key);
+        return command.ExecuteNonQuery();
+    }
+
+    public string InsertLuaTable(object Data)
+    {
+        LuaTable table = Data as LuaTable;
+        string Key = "";
+        string Value = "";
+        foreach (DictionaryEntry item in table.ToDictTable())
+        {
+            Key += "`" + EscapeKey(item.Key) + "`,";
+            Value += "'" + EscapeValue(item.Value) + "',";
+        }
+        return "(" + Key.TrimEnd(',') + ")" + "values" + "(" + Value.TrimEnd(',') + ")";
+    }
+
+    public string UpdateLuaTable(object Data)
+    {
+        LuaTable table = Data as LuaTable;
+        string KeyValue = "";
+        foreach (DictionaryEntry item in table.ToDictTable())
+        {
+            KeyValue += "`" + EscapeKey(item.Key) + "`='" + EscapeValue(item.Value) + "',";
+        }
+        return KeyValue.TrimEnd(',');
+    }
+
+    private static string EscapeKey(object key)
+    {
+        return Convert.ToString(key).Replace("`", "``");
+    }
+
+    private static string EscapeValue(object value)
+    {
+        return Convert.ToString(value).Replace("'", "''");
+    }
+}
