@@ -67,6 +67,24 @@ namespace UnityEngine
             s_ToDestroy.Clear();
         }
 
+        /// <summary>
+        /// Sets a component's serialized field by name, as the engine does when it loads a scene or prefab.
+        /// </summary>
+        public static void SetSerializedField(object target, string fieldName, object value)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                System.Reflection.FieldInfo field = type.GetField(fieldName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    field.SetValue(target, value);
+                    return;
+                }
+            }
+
+            throw new MissingFieldException(target.GetType().FullName, fieldName);
+        }
+
         internal static void DestroyLater(Object obj, float delay)
         {
             s_ToDestroy.Add((obj, Time.time + delay));

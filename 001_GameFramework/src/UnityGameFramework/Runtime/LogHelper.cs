@@ -1,5 +1,4 @@
 using GameFramework;
-using GameFramework.Log;
 using System;
 using UnityEngine;
 using UnityGameFramework.Runtime;

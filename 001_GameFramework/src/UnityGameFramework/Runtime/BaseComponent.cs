@@ -1,0 +1,61 @@
+using GameFramework;
+using GameFramework.Resource;
+using UnityEngine;
+
+namespace UnityGameFramework.Runtime
+{
+    /// <summary>
+    /// 基础组件。It sets the log helper, polls the framework every frame and shuts it down when destroyed.
+    /// </summary>
+    [DisallowMultipleComponent]
+    public sealed class BaseComponent : GameFrameworkComponent
+    {
+        [SerializeField]
+        private bool m_EditorResourceMode = true;
+
+        private LogHelper m_LogHelper = null;
+
+        /// <summary>
+        /// 获取或设置是否使用编辑器资源模式（仅编辑器内有效）。
+        /// </summary>
+        public bool EditorResourceMode
+        {
+            get
+            {
+                return m_EditorResourceMode;
+            }
+            set
+            {
+                m_EditorResourceMode = value;
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置编辑器资源辅助器。
+        /// </summary>
+        public IResourceManager EditorResourceHelper
+        {
+            get;
+            set;
+        }
+
+        protected override void Awake()
+        {
+            base.Awake();
+            m_LogHelper = new LogHelper();
+            Log.SetLogHelper(m_LogHelper);
+        }
+
+        private void Update()
+        {
+            GameFrameworkEntry.Update(Time.deltaTime, Time.unscaledDeltaTime);
+        }
+
+        private void OnDestroy()
+        {
+            GameFrameworkEntry.Shutdown();
+            m_LogHelper.Shutdown();
+            Log.SetLogHelper(null);
+        }
+    }
+}

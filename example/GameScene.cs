@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+using UnityGameFramework.Runtime;
+
+namespace Example
+{
+    /// <summary>
+    /// The game's first scene, built the way the engine loads it: the framework's objects with their
+    /// components and settings, each object woken once its settings are in place.
+    /// </summary>
+    public sealed class GameScene
+    {
+        private GameScene(GameObject root)
+        {
+            Root = root;
+        }
+
+        public GameObject Root { get; private set; }
+
+        /// <summary>
+        /// Builds the scene. The script folder is where the Lua component looks for the game's scripts.
+        /// </summary>
+        public static GameScene Load(string scriptFolder)
+        {
+            GameObject root = new GameObject("Game Framework");
+            root.SetActive(false);
+            Add<BaseComponent>(root, "Base");
+            Add<EventComponent>(root, "Event");
+            Add<LuaComponent>(root, "Lua");
+            root.SetActive(true);
+            return new GameScene(root);
+        }
+
+        /// <summary>
+        /// Runs frames until the game quits or the frame limit is reached; returns the frames run.
+        /// </summary>
+        public int Run(int maxFrames, float frameSeconds = 1f / 60f)
+        {
+            int frames = 0;
+            while (frames < maxFrames && !Application.IsQuitting)
+            {
+                Engine.Tick(frameSeconds);
+                frames++;
+            }
+
+            return frames;
+        }
+
+        /// <summary>
+        /// Unloads the scene: every object is destroyed, which shuts the framework down.
+        /// </summary>
+        public void Quit()
+        {
+            Engine.Quit();
+        }
+
+        private static T Add<T>(GameObject root, string name, params (string Field, object Value)[] settings) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.SetParent(root.transform);
+            T component = go.AddComponent<T>();
+            foreach ((string field, object value) in settings)
+            {
+                Engine.SetSerializedField(component, field, value);
+            }
+
+            return component;
+        }
+    }
+}
