@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 
@@ -22,10 +23,12 @@ namespace Example
         /// </summary>
         public static GameScene Load(string scriptFolder)
         {
+            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
             GameObject root = new GameObject("Game Framework");
             root.SetActive(false);
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
+            Add<ResourceComponent>(root, "Resource");
             Add<LuaComponent>(root, "Lua");
             root.SetActive(true);
             return new GameScene(root);

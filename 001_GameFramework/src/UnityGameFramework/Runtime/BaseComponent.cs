@@ -1,5 +1,6 @@
 using GameFramework;
 using GameFramework.Resource;
+using System.IO;
 using UnityEngine;
 
 namespace UnityGameFramework.Runtime
@@ -44,6 +45,12 @@ namespace UnityGameFramework.Runtime
             base.Awake();
             m_LogHelper = new LogHelper();
             Log.SetLogHelper(m_LogHelper);
+            if (m_EditorResourceMode)
+            {
+                // Asset names are files under the project folder, the folder above the data path.
+                EditorResourceHelper = GameFrameworkEntry.GetModule<IResourceManager>();
+                EditorResourceHelper.SetReadOnlyPath(Path.GetDirectoryName(Application.dataPath));
+            }
         }
 
         private void Update()
