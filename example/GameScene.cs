@@ -32,18 +32,14 @@ namespace Example
         }
 
         /// <summary>
-        /// Runs frames until the game quits or the frame limit is reached; returns the frames run.
+        /// Runs the given number of frames.
         /// </summary>
-        public int Run(int maxFrames, float frameSeconds = 1f / 60f)
+        public void Run(int frames, float frameSeconds = 1f / 60f)
         {
-            int frames = 0;
-            while (frames < maxFrames && !Application.IsQuitting)
+            for (int i = 0; i < frames; i++)
             {
                 Engine.Tick(frameSeconds);
-                frames++;
             }
-
-            return frames;
         }
 
         /// <summary>

@@ -167,13 +167,6 @@ namespace UnityEngine
 
         public static string version { get; set; } = "1.0";
 
-        public static bool IsQuitting { get; private set; }
-
-        public static void Quit()
-        {
-            IsQuitting = true;
-        }
-
         private static bool s_Dispatching;
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
