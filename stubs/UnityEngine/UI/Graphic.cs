@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UI graphics (UnityEngine.UI). They hold their values and draw nothing.
+// Stand-in for the Unity engine's UI graphics (UnityEngine.UI): images and text hold their values and draw nothing.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -14,6 +14,8 @@ namespace UnityEngine.UI
             set { m_Color = value; }
         }
 
+        public bool raycastTarget { get; set; } = true;
+
         public RectTransform rectTransform
         {
             get { return transform as RectTransform; }
@@ -26,6 +28,24 @@ namespace UnityEngine.UI
 
     public class Image : MaskableGraphic
     {
+        public Sprite sprite { get; set; }
+    }
+
+    public class RawImage : MaskableGraphic
+    {
+        public Texture texture { get; set; }
+    }
+
+    public class Text : MaskableGraphic
+    {
+        [SerializeField]
+        private string m_Text = string.Empty;
+
+        public virtual string text
+        {
+            get { return m_Text; }
+            set { m_Text = value; }
+        }
     }
 
     public class InputField : UIBehaviour
