@@ -32,11 +32,8 @@ namespace LuaInterface
 
     public static class DelegateTraits<T>
     {
-        private static DelegateCreate s_Create;
-
         public static void Init(DelegateCreate create)
         {
-            s_Create = create;
             DelegateTraits.Factories[typeof(T)] = create;
         }
 

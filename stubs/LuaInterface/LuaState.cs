@@ -191,6 +191,10 @@ namespace LuaInterface
                 PushGlobal("require");
                 ToLua.PushStr(lua, module);
                 Invoke(err, 1, 1);
+                if (lua.Type(-1) == LuaType.Boolean && typeof(T) != typeof(bool) && typeof(T) != typeof(object))
+                {
+                    throw new LuaException(string.Format("module {0} returned no value, {1} expected", module, LuaMisc.GetTypeName(typeof(T))));
+                }
                 return (T)ToLua.ToType(lua, -1, typeof(T));
             }
             finally

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Lua = KeraLua.Lua;
 using LuaType = KeraLua.LuaType;
-using LuaRegistry = KeraLua.LuaRegistry;
 
 namespace LuaInterface
 {
@@ -318,7 +317,7 @@ namespace LuaInterface
         }
     }
 
-    public class LuaTableProxy : DispatchProxy
+    internal class LuaTableProxy : DispatchProxy
     {
         internal LuaTable table;
 

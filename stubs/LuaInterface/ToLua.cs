@@ -5,7 +5,6 @@
 // a userdata with the metatable of its (nearest registered) type. The Check* helpers throw on a bad value;
 // the calling wrap turns the exception into a Lua error.
 using System;
-using System.Collections;
 using System.Globalization;
 using System.Text;
 using UnityEngine;
