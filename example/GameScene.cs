@@ -29,6 +29,8 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<DataTableComponent>(root, "Data Table");
+            Add<ConfigComponent>(root, "Config");
             Add<LuaComponent>(root, "Lua");
             root.SetActive(true);
             return new GameScene(root);
