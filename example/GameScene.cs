@@ -19,7 +19,8 @@ namespace Example
         public GameObject Root { get; private set; }
 
         /// <summary>
-        /// Builds the scene. The script folder is where the Lua component looks for the game's scripts.
+        /// Builds the scene. The script folder is where the Lua component looks for the game's scripts;
+        /// its Main module is the entrance procedure.
         /// </summary>
         public static GameScene Load(string scriptFolder)
         {
@@ -29,7 +30,8 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
-            Add<LuaComponent>(root, "Lua");
+            Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
+            Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             root.SetActive(true);
             return new GameScene(root);
         }

@@ -1,0 +1,60 @@
+using System;
+using GameFramework;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class LuaTests : SceneTest
+    {
+        public LuaTests() : base("Scripts/Procedure")
+        {
+        }
+
+        [Fact]
+        public void EntranceProcedureRunsThroughTheAdapter()
+        {
+            LuaTable main = Main;
+            Scene.Run(2, 0.5f);
+            GameFrameworkEntry.Shutdown();
+
+            Assert.Equal("New;OnInit;OnEnter;OnUpdate true 0.500 0.500;OnUpdate true 0.500 0.500;OnLeave;OnDestroy;", main.GetStringField("log"));
+        }
+
+        [Fact]
+        public void ErrorsReachLuaOnApplicationError()
+        {
+            LuaTable main = Main;
+            Log.Error("framework failure");
+            Debug.LogError("engine failure");
+            Log.Warning("not an error");
+
+            string log = main.GetStringField("log");
+            Assert.Contains("Error framework failure;", log);
+            Assert.Contains("Error engine failure;", log);
+            Assert.DoesNotContain("not an error", log);
+        }
+
+        [Fact]
+        public void LuaFunctionsStandInForRegisteredDelegates()
+        {
+            LuaTable main = Main;
+            LuaFunction describe = main.GetLuaFunction("Describe");
+            LuaTable self = main.GetLuaState().NewTable();
+            self["name"] = "self";
+            int calls = 0;
+
+            Func<int, int> withSelf = (Func<int, int>)DelegateFactory.CreateDelegate(typeof(Func<int, int>), describe, self);
+            Assert.Equal(2, withSelf(7));
+            Action<int> both = (Action<int>)DelegateFactory.CreateDelegate(typeof(Action<int>), describe) + (i => calls++);
+            both(8);
+            both = (Action<int>)DelegateFactory.RemoveDelegate(both, describe);
+            both(9);
+
+            Assert.Equal("Describe self 7;Describe 8;", main.GetStringField("log"));
+            Assert.Equal(2, calls);
+            Assert.Throws<LuaException>(() => DelegateFactory.CreateDelegate(typeof(Action<long>), describe));
+        }
+    }
+}
