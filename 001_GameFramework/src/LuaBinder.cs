@@ -1,0 +1,16 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers the C# classes Lua can reach (one generated wrap per class) and the delegate types Lua
+/// functions can stand in for.
+/// </summary>
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        UnityGameFramework_Runtime_DataTableComponentWrap.Register(L);
+        UnityGameFramework_Runtime_ConfigComponentWrap.Register(L);
+        UnityGameFramework_Runtime_CaptureCompleteEventArgsWrap.Register(L);
+        DelegateFactory.Register();
+    }
+}
