@@ -1,5 +1,5 @@
-using System;
 using GameFramework.DataTable;
+using LuaInterface;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 using Xunit;
@@ -23,58 +23,63 @@ namespace Tests
 
     public class DataTableTests : SceneTest
     {
-        [Fact]
-        public void LoadedTablesHoldTheRowsOfTheirTextAssetsApartByName()
+        public DataTableTests() : base("Scripts/Data")
         {
-            DataTableComponent dataTables = GameEntry.GetComponent<DataTableComponent>();
-            Scene.Run(1);
-            dataTables.LoadDataTable(typeof(HeroRow), "Hero", "Assets/DataTables/Hero.txt");
-            dataTables.LoadDataTable(typeof(HeroRow), "Hero", "Assets/DataTables/Hero.txt", "Boss", "!");
-            Assert.False(dataTables.HasDataTable(typeof(HeroRow)));
-            Scene.Run(3);
-
-            DataTableBase hero = dataTables.GetDataTable(typeof(HeroRow));
-            DataTableBase boss = dataTables.GetDataTable(typeof(HeroRow), "Boss");
-            Assert.Equal((3, "Birch", "Birch!"), (hero.Count, ((HeroRow)hero.GetDataRow(2)).Name, ((HeroRow)boss.GetDataRow(2)).Name));
-            Assert.Equal(2, dataTables.Count);
-            Assert.Equal(0, dataTables.CreateDataTable(typeof(HeroRow), "Extra").Count);
-            Assert.Equal(3, dataTables.GetAllDataTables().Length);
-            Assert.True(dataTables.DestroyDataTable(typeof(HeroRow), "Boss"));
-            Assert.False(dataTables.HasDataTable(typeof(HeroRow), "Boss"));
-            Assert.True(dataTables.HasDataTable(typeof(HeroRow)));
-            Assert.Throws<GameFramework.GameFrameworkException>(() => dataTables.CreateDataTable(typeof(HeroRow), null, "4\tDune\t1"));
         }
 
         [Fact]
-        public void MalformedRowsAndMissingAssetsAreLoggedAndAddNoTable()
+        public void LuaLoadsTablesOfRowsFromTextAssetsKeptApartByName()
         {
-            DataTableComponent dataTables = GameEntry.GetComponent<DataTableComponent>();
+            LuaTable main = Main;
             Scene.Run(1);
-            dataTables.LoadDataTable(typeof(HeroRow), "Broken", "Assets/DataTables/Broken.txt");
-            dataTables.LoadDataTable(typeof(HeroRow), "Missing", "Assets/DataTables/Missing.txt", "Missing");
+            main.Call("LoadTables", typeof(HeroRow));
             Scene.Run(3);
+            main.Call("UseTables", typeof(HeroRow));
 
-            Assert.Equal(0, dataTables.Count);
-            Assert.Contains(("Can not load data table 'Broken' from 'Assets/DataTables/Broken.txt': Can not parse data row '2\tBirch\tfive'.", LogType.Error), EngineLog);
-            Assert.Contains(("Can not load data table 'Missing' from 'Assets/DataTables/Missing.txt': Can not find asset 'Assets/DataTables/Missing.txt'.", LogType.Error), EngineLog);
-            Assert.Throws<GameFramework.GameFrameworkException>(() => dataTables.CreateDataTable(typeof(HeroRow), "Dup", "1\tA\t1\n1\tB\t2"));
-            Assert.False(dataTables.HasDataTable(typeof(HeroRow), "Dup"));
+            Assert.Equal("loading 0 false;loaded 3 3 true true;created 4 false;destroyed true false true 2;", main.GetStringField("log"));
+            DataTableBase hero = (DataTableBase)main["hero"];
+            DataTableBase elite = (DataTableBase)main["elite"];
+            Assert.Equal((3, "Birch7", "Birch!", "Dune"), (hero.Count, ((HeroRow)hero.GetDataRow(2)).Name, ((HeroRow)elite.GetDataRow(2)).Name, ((HeroRow)((DataTableBase)main["extra"]).GetDataRow(4)).Name));
         }
 
         [Fact]
-        public void ConfigReadsTheBuildInfoFromItsConfigText()
+        public void MalformedRowsAndMissingAssetsAreReportedAndAddNoTable()
         {
-            ConfigComponent config = GameEntry.GetComponent<ConfigComponent>();
+            LuaTable main = Main;
             Scene.Run(1);
-            Assert.Null(config.GetLaunchWebUrl());
-            config.InitBuildInfo();
+            main.Call("LoadBrokenTables", typeof(HeroRow));
             Scene.Run(3);
-            Assert.Equal(("http://127.0.0.1:8080/launch", true), (config.GetLaunchWebUrl(), config.IsResolve()));
 
-            Engine.SetSerializedField(config, "m_BuildInfoAssetName", "Assets/DataTables/Hero.txt");
-            config.InitBuildInfo();
+            Assert.Equal(0, GameEntry.GetComponent<DataTableComponent>().Count);
+            string log = main.GetStringField("log");
+            Assert.StartsWith("loading broken;Error ", log);
+            Assert.Contains("Error Can not load data table 'Missing' from 'Assets/DataTables/Missing.txt': Can not find asset 'Assets/DataTables/Missing.txt'.;", log);
+            Assert.Contains("Error Can not load data table 'Broken' from 'Assets/DataTables/Broken.txt': Can not parse data row '2\tBirch\tfive'.;", log);
+        }
+
+        [Fact]
+        public void LuaReadsTheBuildInfoFromItsConfigText()
+        {
+            LuaTable main = Main;
+            Scene.Run(1);
+            main.Call("InitConfig", "");
             Scene.Run(3);
-            Assert.Contains(EngineLog, e => e.Message.StartsWith("Can not parse build info from 'Assets/DataTables/Hero.txt'") && e.Type == LogType.Error);
+            main.Call("ReadConfig", "");
+            Engine.SetSerializedField(GameEntry.GetComponent<ConfigComponent>(), "m_BuildInfoAssetName", "Assets/DataTables/Hero.txt");
+            main.Call("InitConfig", "");
+            Scene.Run(3);
+
+            Assert.StartsWith("config nil false;config http://127.0.0.1:8080/launch true true 0;config http://127.0.0.1:8080/launch true;"
+                + "Error Can not parse build info from 'Assets/DataTables/Hero.txt':", main.GetStringField("log"));
+        }
+
+        [Fact]
+        public void LuaMakesCaptureCompleteEventArgs()
+        {
+            LuaTable main = Main;
+            main.Call("Capture", "shots/1.png");
+
+            Assert.Equal("capture shots/1.png true false;", main.GetStringField("log"));
         }
     }
 }
