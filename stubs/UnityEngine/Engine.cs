@@ -149,6 +149,8 @@ namespace UnityEngine
 
         public static string persistentDataPath { get; set; } = System.IO.Path.GetTempPath();
 
+        public static string temporaryCachePath { get; set; } = System.IO.Path.GetTempPath();
+
         public static string streamingAssetsPath { get; set; } = System.IO.Path.GetTempPath();
 
         public static string dataPath { get; set; } = System.IO.Path.GetTempPath();

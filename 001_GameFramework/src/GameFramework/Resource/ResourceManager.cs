@@ -1,3 +1,4 @@
+using GameFramework.Download;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -5,9 +6,11 @@ using System.IO;
 namespace GameFramework.Resource
 {
     /// <summary>
-    /// 资源管理器。Load tasks wait for one of the load agents; an agent reads the asset's resource file
-    /// in one update, and the next update decodes it through the engine and calls back. Loaded assets
-    /// are kept by name and counted while in use.
+    /// 资源管理器。Load tasks wait for one of the load agents and are loaded by the next update: the
+    /// asset's dependencies first, then its resource file is read (and decrypted), decoded through the
+    /// engine and handed to the callbacks. Loaded assets and resource files stay in two pools while in
+    /// use and are released when unused by the pools' settings. Without a resource mode (editor resource
+    /// mode) an asset name is the path of its file under the read-only path.
     /// </summary>
     internal sealed partial class ResourceManager : GameFrameworkModule, IResourceManager
     {
@@ -15,8 +18,13 @@ namespace GameFramework.Resource
 
         private readonly LinkedList<LoadAssetTask> m_WaitingTasks = new LinkedList<LoadAssetTask>();
         private readonly List<LoadAssetTask> m_WorkingTasks = new List<LoadAssetTask>();
-        private readonly Dictionary<string, AssetObject> m_AssetObjects = new Dictionary<string, AssetObject>();
-        private string m_ReadOnlyPath;
+        private readonly ResourcePool m_AssetPool = new ResourcePool();
+        private readonly ResourcePool m_ResourcePool = new ResourcePool();
+        private string m_ReadOnlyPath = null;
+        private string m_ReadWritePath = null;
+        private ResourceMode m_ResourceMode = ResourceMode.Unspecified;
+        private string m_CurrentVariant = null;
+        private DecryptResourceCallback m_DecryptResourceCallback = null;
 
         internal override int Priority
         {
@@ -31,6 +39,30 @@ namespace GameFramework.Resource
             get
             {
                 return m_ReadOnlyPath;
+            }
+        }
+
+        public string ReadWritePath
+        {
+            get
+            {
+                return m_ReadWritePath;
+            }
+        }
+
+        public ResourceMode ResourceMode
+        {
+            get
+            {
+                return m_ResourceMode;
+            }
+        }
+
+        public string CurrentVariant
+        {
+            get
+            {
+                return m_CurrentVariant;
             }
         }
 
@@ -66,6 +98,102 @@ namespace GameFramework.Resource
             }
         }
 
+        public float AssetAutoReleaseInterval
+        {
+            get
+            {
+                return m_AssetPool.AutoReleaseInterval;
+            }
+            set
+            {
+                m_AssetPool.AutoReleaseInterval = value;
+            }
+        }
+
+        public int AssetCapacity
+        {
+            get
+            {
+                return m_AssetPool.Capacity;
+            }
+            set
+            {
+                m_AssetPool.Capacity = value;
+            }
+        }
+
+        public float AssetExpireTime
+        {
+            get
+            {
+                return m_AssetPool.ExpireTime;
+            }
+            set
+            {
+                m_AssetPool.ExpireTime = value;
+            }
+        }
+
+        public int AssetPriority
+        {
+            get
+            {
+                return m_AssetPool.Priority;
+            }
+            set
+            {
+                m_AssetPool.Priority = value;
+            }
+        }
+
+        public float ResourceAutoReleaseInterval
+        {
+            get
+            {
+                return m_ResourcePool.AutoReleaseInterval;
+            }
+            set
+            {
+                m_ResourcePool.AutoReleaseInterval = value;
+            }
+        }
+
+        public int ResourceCapacity
+        {
+            get
+            {
+                return m_ResourcePool.Capacity;
+            }
+            set
+            {
+                m_ResourcePool.Capacity = value;
+            }
+        }
+
+        public float ResourceExpireTime
+        {
+            get
+            {
+                return m_ResourcePool.ExpireTime;
+            }
+            set
+            {
+                m_ResourcePool.ExpireTime = value;
+            }
+        }
+
+        public int ResourcePriority
+        {
+            get
+            {
+                return m_ResourcePool.Priority;
+            }
+            set
+            {
+                m_ResourcePool.Priority = value;
+            }
+        }
+
         public void SetReadOnlyPath(string readOnlyPath)
         {
             if (string.IsNullOrEmpty(readOnlyPath))
@@ -74,6 +202,41 @@ namespace GameFramework.Resource
             }
 
             m_ReadOnlyPath = readOnlyPath;
+        }
+
+        public void SetReadWritePath(string readWritePath)
+        {
+            if (string.IsNullOrEmpty(readWritePath))
+            {
+                throw new GameFrameworkException("Read-write path is invalid.");
+            }
+
+            m_ReadWritePath = readWritePath;
+        }
+
+        public void SetResourceMode(ResourceMode resourceMode)
+        {
+            if (resourceMode == ResourceMode.Unspecified)
+            {
+                throw new GameFrameworkException("Resource mode is invalid.");
+            }
+
+            if (m_ResourceMode != ResourceMode.Unspecified && m_ResourceMode != resourceMode)
+            {
+                throw new GameFrameworkException("You can not change resource mode at this time.");
+            }
+
+            m_ResourceMode = resourceMode;
+        }
+
+        public void SetCurrentVariant(string currentVariant)
+        {
+            m_CurrentVariant = string.IsNullOrEmpty(currentVariant) ? null : currentVariant;
+        }
+
+        public void SetDecryptResourceCallback(DecryptResourceCallback decryptResourceCallback)
+        {
+            m_DecryptResourceCallback = decryptResourceCallback;
         }
 
         public void LoadAsset(string assetName, LoadAssetCallbacks loadAssetCallbacks, object userData)
@@ -98,17 +261,18 @@ namespace GameFramework.Resource
                 throw new GameFrameworkException("Asset is invalid.");
             }
 
-            foreach (AssetObject assetObject in m_AssetObjects.Values)
+            if (!m_AssetPool.Unspawn(asset))
             {
-                if (ReferenceEquals(assetObject.Asset, asset))
-                {
-                    assetObject.SpawnCount = Math.Max(assetObject.SpawnCount - 1, 0);
-                    assetObject.LastUseTime = DateTime.UtcNow;
-                    return;
-                }
+                throw new GameFrameworkException(string.Format("Can not find asset '{0}'.", asset));
             }
+        }
 
-            throw new GameFrameworkException(string.Format("Can not find asset '{0}'.", asset));
+        public void UnloadUnusedAssets()
+        {
+            foreach (ResourcePool pool in m_AssetPool.Priority >= m_ResourcePool.Priority ? new[] { m_AssetPool, m_ResourcePool } : new[] { m_ResourcePool, m_AssetPool })
+            {
+                pool.Release(true);
+            }
         }
 
         internal override void Update(float elapseSeconds, float realElapseSeconds)
@@ -116,75 +280,125 @@ namespace GameFramework.Resource
             foreach (LoadAssetTask task in m_WorkingTasks.ToArray())
             {
                 m_WorkingTasks.Remove(task);
-                FinishTask(task);
+                object asset = LoadAssetNow(task.AssetName, task, out LoadResourceStatus status, out string errorMessage);
+                if (asset == null)
+                {
+                    Fail(task, status, errorMessage);
+                    continue;
+                }
+
+                task.LoadAssetCallbacks.LoadAssetUpdateCallback?.Invoke(task.AssetName, 1f, task.UserData);
+                task.LoadAssetCallbacks.LoadAssetSuccessCallback(task.AssetName, asset, (float)(DateTime.UtcNow - task.StartTime).TotalSeconds, task.UserData);
             }
 
             while (m_WorkingTasks.Count < LoadAgentCount && m_WaitingTasks.Count > 0)
             {
                 LoadAssetTask task = m_WaitingTasks.First.Value;
                 m_WaitingTasks.RemoveFirst();
-                StartTask(task);
+                m_WorkingTasks.Add(task);
+                task.LoadAssetCallbacks.LoadAssetUpdateCallback?.Invoke(task.AssetName, 0f, task.UserData);
             }
+
+            m_AssetPool.Update(realElapseSeconds);
+            m_ResourcePool.Update(realElapseSeconds);
+            StartUpdates();
         }
 
         internal override void Shutdown()
         {
             m_WaitingTasks.Clear();
             m_WorkingTasks.Clear();
-            m_AssetObjects.Clear();
+            SetDownloadManager(null);
         }
 
-        private void StartTask(LoadAssetTask task)
+        /// <summary>
+        /// Loads an asset now, from the asset pool or from its resource file after its dependencies; the
+        /// task, if any, is told of each dependency. Returns null and the status on failure.
+        /// </summary>
+        private object LoadAssetNow(string assetName, LoadAssetTask task, out LoadResourceStatus status, out string errorMessage)
         {
-            if (m_AssetObjects.ContainsKey(task.AssetName))
+            status = LoadResourceStatus.Success;
+            errorMessage = null;
+            if (m_AssetPool.Spawn(assetName, out object asset))
             {
-                m_WorkingTasks.Add(task);
-                return;
+                return asset;
             }
 
-            string path = m_ReadOnlyPath == null ? null : Path.Combine(m_ReadOnlyPath, task.AssetName);
+            ResourceInfo resource = null;
+            string path = null;
+            if (m_ResourceMode == ResourceMode.Unspecified)
+            {
+                path = Path.Combine(m_ReadOnlyPath ?? string.Empty, assetName);
+            }
+            else
+            {
+                resource = GetResourceByAsset(assetName);
+                if (resource != null && !resource.Ready)
+                {
+                    status = LoadResourceStatus.NotReady;
+                    errorMessage = string.Format("Resource '{0}' of asset '{1}' is not ready.", resource.FullName, assetName);
+                    return null;
+                }
+
+                path = resource == null ? null : Path.Combine(resource.StorageInReadOnly ? m_ReadOnlyPath : m_ReadWritePath, resource.FullName);
+            }
+
             if (path == null || !File.Exists(path))
             {
-                Fail(task, LoadResourceStatus.NotExist, string.Format("Can not find asset '{0}'.", task.AssetName));
-                return;
+                status = LoadResourceStatus.NotExist;
+                errorMessage = string.Format("Can not find asset '{0}'.", assetName);
+                return null;
+            }
+
+            string[] dependencyAssetNames = resource != null ? resource.DependencyAssetNames : new string[0];
+            List<object> dependencyAssets = new List<object>();
+            for (int i = 0; i < dependencyAssetNames.Length; i++)
+            {
+                object dependencyAsset = LoadAssetNow(dependencyAssetNames[i], null, out status, out errorMessage);
+                if (dependencyAsset == null)
+                {
+                    dependencyAssets.ForEach(d => m_AssetPool.Unspawn(d));
+                    status = LoadResourceStatus.DependencyError;
+                    errorMessage = string.Format("Can not load dependency asset '{0}' of asset '{1}': {2}", dependencyAssetNames[i], assetName, errorMessage);
+                    return null;
+                }
+
+                dependencyAssets.Add(dependencyAsset);
+                task?.LoadAssetCallbacks.LoadAssetDependencyAssetCallback?.Invoke(assetName, dependencyAssetNames[i], i + 1, dependencyAssetNames.Length, task.UserData);
+            }
+
+            string resourceName = resource != null ? resource.FullName : assetName;
+            if (!m_ResourcePool.Spawn(resourceName, out object bytes))
+            {
+                bytes = File.ReadAllBytes(path);
+                if (resource != null && m_DecryptResourceCallback != null)
+                {
+                    bytes = m_DecryptResourceCallback(resource.Name, resource.Variant, 0, resource.Length, resource.HashCode, resource.StorageInReadOnly, (byte[])bytes);
+                }
+
+                m_ResourcePool.Register(resourceName, bytes, null);
             }
 
             try
             {
-                task.Bytes = File.ReadAllBytes(path);
+                asset = UnityEngine.AssetLoader.Load(assetName, (byte[])bytes);
             }
-            catch (IOException exception)
+            catch (Exception exception)
             {
-                Fail(task, LoadResourceStatus.NotReady, exception.Message);
-                return;
+                m_ResourcePool.Unspawn(bytes);
+                dependencyAssets.ForEach(d => m_AssetPool.Unspawn(d));
+                status = LoadResourceStatus.AssetError;
+                errorMessage = string.Format("Can not load asset '{0}': {1}", assetName, exception.GetBaseException().Message);
+                return null;
             }
 
-            task.LoadAssetCallbacks.LoadAssetUpdateCallback?.Invoke(task.AssetName, 0f, task.UserData);
-            m_WorkingTasks.Add(task);
-        }
-
-        private void FinishTask(LoadAssetTask task)
-        {
-            if (!m_AssetObjects.TryGetValue(task.AssetName, out AssetObject assetObject))
+            m_AssetPool.Register(assetName, asset, () =>
             {
-                object asset;
-                try
-                {
-                    asset = UnityEngine.AssetLoader.Load(task.AssetName, task.Bytes);
-                }
-                catch (Exception exception)
-                {
-                    Fail(task, LoadResourceStatus.AssetError, string.Format("Can not load asset '{0}': {1}", task.AssetName, exception.GetBaseException().Message));
-                    return;
-                }
-
-                assetObject = new AssetObject(task.AssetName, asset);
-                m_AssetObjects.Add(task.AssetName, assetObject);
-            }
-
-            assetObject.SpawnCount++;
-            task.LoadAssetCallbacks.LoadAssetUpdateCallback?.Invoke(task.AssetName, 1f, task.UserData);
-            task.LoadAssetCallbacks.LoadAssetSuccessCallback(task.AssetName, assetObject.Asset, (float)(DateTime.UtcNow - task.StartTime).TotalSeconds, task.UserData);
+                m_ResourcePool.Unspawn(bytes);
+                dependencyAssets.ForEach(d => m_AssetPool.Unspawn(d));
+                UnityEngine.Object.DestroyImmediate(asset as UnityEngine.Object);
+            });
+            return asset;
         }
 
         private static void Fail(LoadAssetTask task, LoadResourceStatus status, string errorMessage)
@@ -218,28 +432,6 @@ namespace GameFramework.Resource
             public object UserData { get; private set; }
 
             public DateTime StartTime { get; private set; }
-
-            public byte[] Bytes { get; set; }
-        }
-
-        /// <summary>
-        /// 已加载的资源。
-        /// </summary>
-        private sealed class AssetObject
-        {
-            public AssetObject(string name, object asset)
-            {
-                Name = name;
-                Asset = asset;
-            }
-
-            public string Name { get; private set; }
-
-            public object Asset { get; private set; }
-
-            public int SpawnCount { get; set; }
-
-            public DateTime LastUseTime { get; set; }
         }
     }
 }
