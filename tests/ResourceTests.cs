@@ -1,5 +1,5 @@
 using System;
-using GameFramework.Resource;
+using LuaInterface;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 using Xunit;
@@ -33,29 +33,23 @@ namespace Tests
 
     public class ResourceTests : SceneTest
     {
-        private object m_Loaded;
-        private string m_Failure;
-
-        private void Load(string assetName)
+        public ResourceTests() : base("Scripts/Resource")
         {
-            m_Loaded = null;
-            m_Failure = null;
-            GameEntry.GetComponent<ResourceComponent>().LoadAsset(assetName, new LoadAssetCallbacks(
-                (name, asset, duration, userData) => m_Loaded = asset,
-                (name, status, message, userData) => m_Failure = status + ": " + message), this);
-            for (int i = 0; i < 100 && m_Loaded == null && m_Failure == null; i++)
-            {
-                Scene.Run(1);
-            }
         }
 
         [Fact]
-        public void LoadAssetDecodesPrefabsAndTextFromTheAssetFolder()
+        public void LuaLoadsPrefabsAndTextFromTheAssetFolder()
         {
             Scene.Run(1);
-            Load("Assets/Res/Panel.prefab");
-            Assert.Null(m_Failure);
-            GameObject prefab = Assert.IsType<GameObject>(m_Loaded);
+            LuaTable main = Main;
+            main.GetLuaFunction("Load").Call("Assets/Res/Panel.prefab", "Assets/Res/Note.txt", "Assets/Res/Missing.prefab");
+            Scene.Run(2);
+            Assert.Equal("Loaded Assets/Res/Panel.prefab Panel (UnityEngine.GameObject) user;Loaded Assets/Res/Note.txt Note (UnityEngine.TextAsset) user;"
+                + "Failed Assets/Res/Missing.prefab 1 Can not find asset 'Assets/Res/Missing.prefab'.;", main.GetStringField("log"));
+
+            LuaTable assets = main.GetTable<LuaTable>("assets");
+            Assert.Equal("hello asset\n", ((TextAsset)assets["Assets/Res/Note.txt"]).text);
+            GameObject prefab = (GameObject)assets["Assets/Res/Panel.prefab"];
             PanelProbe probe = prefab.GetComponent<PanelProbe>();
             Assert.Equal((3, TextAnchor.Right, 0), (probe.Count, probe.Mode, probe.Awoken));
             Assert.Equal(new Color(1f, 0.5f, 0f, 1f), probe.Tint);
@@ -67,14 +61,6 @@ namespace Tests
             PanelProbe clone = UnityEngine.Object.Instantiate(prefab).GetComponent<PanelProbe>();
             Assert.Equal((1, "Text"), (clone.Awoken, clone.Label.name));
             Assert.NotSame(probe.Label, clone.Label);
-
-            Load("Assets/Res/Note.txt");
-            Assert.Equal("hello asset\n", Assert.IsType<TextAsset>(m_Loaded).text);
-            GameEntry.GetComponent<ResourceComponent>().UnloadAsset(m_Loaded);
-
-            Load("Assets/Res/Missing.prefab");
-            Assert.Null(m_Loaded);
-            Assert.Equal("NotExist: Can not find asset 'Assets/Res/Missing.prefab'.", m_Failure);
         }
     }
 }

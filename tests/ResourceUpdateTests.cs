@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using GameFramework.Resource;
+using LuaInterface;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 using Xunit;
@@ -25,7 +25,7 @@ namespace Tests
         private readonly string m_ReadWritePath = Path.Combine(Path.GetTempPath(), "res-" + Guid.NewGuid().ToString("N"));
         private readonly ResourceComponent m_Resource;
 
-        public ResourceUpdateTests()
+        public ResourceUpdateTests() : base("Scripts/Resource")
         {
             m_Resource = GameEntry.GetComponent<ResourceComponent>();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -42,8 +42,6 @@ namespace Tests
             Engine.SetSerializedField(m_Resource, "m_UpdatePrefixUri", uri);
             GameEntry.GetComponent<EventComponent>().Subscribe(UnityGameFramework.Runtime.DownloadSuccessEventArgs.EventId, (sender, e) => m_Downloads.Add(((UnityGameFramework.Runtime.DownloadSuccessEventArgs)e).DownloadUri.Substring(uri.Length)));
             Scene.Run(1);
-            m_Resource.SetResourceMode(ResourceMode.Updatable);
-            m_Resource.InitResources();
         }
 
         public override void Dispose()
@@ -90,7 +88,7 @@ namespace Tests
         private void RunUntilIdle()
         {
             Scene.Run(1);
-            for (DateTime end = DateTime.UtcNow.AddSeconds(10); m_Resource.UpdatingCount + m_Resource.UpdateWaitingCount > 0 && DateTime.UtcNow < end; Thread.Sleep(1))
+            for (DateTime end = DateTime.UtcNow.AddSeconds(10); (m_Resource.UpdatingCount + m_Resource.UpdateWaitingCount > 0 || Main["step"] != null) && DateTime.UtcNow < end; Thread.Sleep(1))
             {
                 Scene.Run(1);
             }
@@ -98,53 +96,36 @@ namespace Tests
             Scene.Run(1);
         }
 
-        private void UpdateVersionList(int length)
-        {
-            Assert.Equal(CheckVersionListResult.NeedUpdate, m_Resource.CheckVersionList(2));
-            m_Resource.UpdateVersionList(length, -1256703643, 154, -1501287992);
-            RunUntilIdle();
-        }
-
         [Fact]
-        public void UpdateDownloadsChangedResourcesIntoTheReadWritePath()
+        public void LuaUpdatesChangedResourcesIntoTheReadWritePath()
         {
             m_CorruptOnce.Add("Res/Note.txt.gz");
-            UpdateVersionList(236);
-            Assert.Equal((2, "1.0"), (m_Resource.InternalResourceVersion, m_Resource.ApplicableGameVersion));
-            m_Resource.CheckResources();
-            Assert.Equal((3, 2, 2), (m_Resource.ResourceCount, m_Resource.ResourceGroupCount, m_Resource.UpdateWaitingCount));
-            Assert.Equal((2, 1, 14, 5), (m_Resource.GetResourceGroupResourceCount("base"), m_Resource.GetResourceGroupReadyResourceCount("base"), m_Resource.GetResourceGroupTotalLength("base"), m_Resource.GetResourceGroupTotalReadyLength("base")));
-            Assert.Equal(5f / 14f, m_Resource.GetResourceGroupProgress("base"));
-            Assert.False(m_Resource.GetResourceGroupReady("extra"));
-
-            m_Resource.UpdateResources();
+            Main.GetLuaFunction("Update").Call(2, 236, -1256703643, 154, -1501287992);
             RunUntilIdle();
-            Assert.True(m_Resource.GetResourceGroupReady("base") && m_Resource.GetResourceGroupReady("extra"));
-            Assert.Equal(1f, m_Resource.GetResourceGroupProgress("base"));
+            Main.GetLuaFunction("Load").Call("Assets/Res/Panel.prefab");
+            Scene.Run(2);
+
+            Assert.Equal("Init 1 1;Check 2 2 base false 1/2 5/14 0.36 extra false 0/1 0/353 0.00;Updated 0 base true 2/2 14/14 1.00 extra true 1/1 353/353 1.00;"
+                + "Dependency Assets/Res/Panel.prefab Assets/Res/Old.txt 1/1;Loaded Assets/Res/Panel.prefab Panel (UnityEngine.GameObject) user;", Main.GetStringField("log"));
             Assert.Equal("new note\n", File.ReadAllText(Path.Combine(m_ReadWritePath, "Res/Note.txt")));
             m_Downloads.Sort(StringComparer.Ordinal);
             Assert.Equal(new[] { "Res/Note.txt.gz", "Res/Note.txt.gz", "Res/Panel.prefab.gz", "VersionList.txt.gz" }, m_Downloads.ToArray());
             Assert.Contains(("Update 'Res/Note.txt' failure: zip length or hash code is wrong; retry 1.", LogType.Warning), EngineLog);
-            Assert.Equal(CheckVersionListResult.Updated, m_Resource.CheckVersionList(2));
-
-            List<string> dependencies = new List<string>();
-            object panel = null;
-            m_Resource.LoadAsset("Assets/Res/Panel.prefab", new LoadAssetCallbacks((name, asset, duration, userData) => panel = asset, null, null,
-                (name, dependency, loaded, total, userData) => dependencies.Add(dependency + " " + loaded + "/" + total)));
-            Scene.Run(2);
-            Assert.Equal("Panel", Assert.IsType<GameObject>(panel).name);
-            Assert.Equal(new[] { "Assets/Res/Old.txt 1/1" }, dependencies.ToArray());
         }
 
         [Fact]
         public void UpdateRejectsDownloadsOfTheWrongLengthOrHash()
         {
+            m_Resource.SetResourceMode(ResourceMode.Updatable);
+            m_Resource.InitResources();
             m_Resource.UpdateRetryCount = 0;
-            UpdateVersionList(235);
+            m_Resource.UpdateVersionList(235, -1256703643, 154, -1501287992);
+            RunUntilIdle();
             Assert.Equal(1, m_Resource.InternalResourceVersion);
             Assert.Contains(("Update 'VersionList.txt' failure: length or hash code is wrong.", LogType.Error), EngineLog);
 
-            UpdateVersionList(236);
+            m_Resource.UpdateVersionList(236, -1256703643, 154, -1501287992);
+            RunUntilIdle();
             m_Resource.CheckResources();
             m_CorruptOnce.Add("Res/Panel.prefab.gz");
             m_Resource.UpdateResources();
@@ -155,22 +136,12 @@ namespace Tests
         }
 
         [Fact]
-        public void PackageModeLoadsTheCurrentVariantThroughTheDecryptCallback()
+        public void LuaLoadsTheCurrentVariantThroughItsDecryptCallback()
         {
-            List<string> decrypted = new List<string>();
-            m_Resource.SetCurrentVariant("zh");
-            m_Resource.SetDecryptResourceCallback((name, variant, loadType, length, hashCode, storageInReadOnly, bytes) =>
-            {
-                decrypted.Add(name + "." + variant + " " + storageInReadOnly);
-                return Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(bytes).ToUpperInvariant());
-            });
-            Assert.Equal((true, 27), (m_Resource.ResourceExist("Res/Greeting.txt", "zh"), m_Resource.GetResourceZipLength("Res/Greeting.txt", "zh")));
-
-            object text = null;
-            m_Resource.LoadAsset("Assets/Res/Greeting.txt", new LoadAssetCallbacks((name, asset, duration, userData) => text = asset));
+            Main.GetLuaFunction("Decrypt").Call("zh", "Assets/Res/Greeting.txt");
             Scene.Run(2);
-            Assert.Equal("NI HAO\n", Assert.IsType<TextAsset>(text).text);
-            Assert.Equal(new[] { "Res/Greeting.txt.zh True" }, decrypted.ToArray());
+            Assert.Equal("Exist true 27;Decrypt Res/Greeting.txt zh true;Loaded Assets/Res/Greeting.txt Greeting (UnityEngine.TextAsset) user;", Main.GetStringField("log"));
+            Assert.Equal("NI HAO\n", ((TextAsset)Main.GetTable<LuaTable>("assets")["Assets/Res/Greeting.txt"]).text);
         }
     }
 }

@@ -8,6 +8,9 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);
+        UnityGameFramework_Runtime_DownloadSuccessEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_ResourceComponentWrap.Register(L);
         DelegateFactory.Register();
     }
 }
