@@ -1,11 +1,12 @@
 using GameFramework;
+using GameFramework.FileSystem;
 using GameFramework.Resource;
 using UnityEngine;
 
 namespace UnityGameFramework.Runtime
 {
     /// <summary>
-    /// 基础组件。It sets the log helper, polls the framework every frame and shuts it down when destroyed.
+    /// 基础组件。It sets the log helper and the file loader agent helper, polls the framework every frame and shuts it down when destroyed.
     /// </summary>
     [DisallowMultipleComponent]
     public sealed class BaseComponent : GameFrameworkComponent
@@ -44,6 +45,7 @@ namespace UnityGameFramework.Runtime
             base.Awake();
             m_LogHelper = new LogHelper();
             Log.SetLogHelper(m_LogHelper);
+            GameFrameworkEntry.GetModule<IFileSystemManager>().AddFileLoaderAgentHelper(new DefaultFileLoaderAgentHelper());
         }
 
         private void Update()

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GameFramework;
+using GameFramework.FileSystem;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class FileSystemTests : SceneTest
+    {
+        private readonly IFileSystemManager m_Files = GameFrameworkEntry.GetModule<IFileSystemManager>();
+        private readonly List<string> m_Events = new List<string>();
+
+        public FileSystemTests()
+        {
+            Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+            m_Files.FileLoaderStartEventHandler += (sender, e) => m_Events.Add("start " + Path.GetFileName(e.FilePath));
+            m_Files.FileLoaderUpdateEventHandler += (sender, e) => m_Events.Add("update " + e.CurrentLength);
+            m_Files.FileLoaderSuccessEventHandler += (sender, e) => m_Events.Add("success " + Convert.ToHexString(e.FileData));
+            m_Files.FileLoaderFailureEventHandler += (sender, e) => m_Events.Add("failure " + (e.ErrorMessage == "Timeout" ? "Timeout" : e.ErrorMessage.Split(' ')[0]));
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            Directory.Delete(Application.persistentDataPath, true);
+        }
+
+        [Fact]
+        public void WritesThenReadsBackThroughTheTaskPool()
+        {
+            m_Files.Write("save.bin", new byte[] { 1, 2, 255 });
+            m_Files.Read("save.bin", "userData");
+            Scene.Run(5);
+
+            Assert.Equal(new[] { "start save.bin", "update 3", "success 0102FF", "start save.bin", "update 3", "success 0102FF" }, m_Events);
+            Assert.Equal(1, m_Files.FreeAgentCount);
+        }
+
+        [Fact]
+        public void MissingFileAndSlowReadFail()
+        {
+            File.WriteAllBytes(Path.Combine(Application.persistentDataPath, "big.bin"), new byte[3 << 20]);
+            m_Files.Read("missing.bin");
+            m_Files.Read("big.bin", FileSource.Persistent, 0.02f, null);
+            Scene.Run(5);
+
+            Assert.Equal(new[] { "start missing.bin", "failure Could", "start big.bin", "update 1048576", "update 2097152", "failure Timeout" }, m_Events);
+        }
+    }
+}
