@@ -12,6 +12,9 @@ namespace GameFramework.FileSystem
         private FileLoaderTask m_Task;
         private float m_WaitTime;
 
+        /// <summary>
+        /// 开始、更新（已读写长度）、成功（文件数据）与失败（错误信息）回调。
+        /// </summary>
         public GameFrameworkAction<FileLoaderAgent> FileLoaderAgentStart;
         public GameFrameworkAction<FileLoaderAgent, int> FileLoaderAgentUpdate;
         public GameFrameworkAction<FileLoaderAgent, byte[]> FileLoaderAgentSuccess;
