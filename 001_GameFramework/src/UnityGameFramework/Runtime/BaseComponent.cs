@@ -1,6 +1,7 @@
 using GameFramework;
 using GameFramework.FileSystem;
 using GameFramework.Resource;
+using System.IO;
 using UnityEngine;
 
 namespace UnityGameFramework.Runtime
@@ -46,6 +47,12 @@ namespace UnityGameFramework.Runtime
             m_LogHelper = new LogHelper();
             Log.SetLogHelper(m_LogHelper);
             GameFrameworkEntry.GetModule<IFileSystemManager>().AddFileLoaderAgentHelper(new DefaultFileLoaderAgentHelper());
+            if (m_EditorResourceMode)
+            {
+                // Asset names are files under the project folder, the folder above the data path.
+                EditorResourceHelper = GameFrameworkEntry.GetModule<IResourceManager>();
+                EditorResourceHelper.SetReadOnlyPath(Path.GetDirectoryName(Application.dataPath));
+            }
         }
 
         private void Update()
