@@ -1,5 +1,6 @@
 using GameFramework;
 using GameFramework.FileSystem;
+using GameFramework.Localstorage;
 using GameFramework.Resource;
 using System.IO;
 using UnityEngine;
@@ -7,7 +8,7 @@ using UnityEngine;
 namespace UnityGameFramework.Runtime
 {
     /// <summary>
-    /// 基础组件。It sets the log helper and the file loader agent helper, polls the framework every frame and shuts it down when destroyed.
+    /// 基础组件。It sets the log, file loader agent and local storage helpers, polls the framework every frame and shuts it down when destroyed.
     /// </summary>
     [DisallowMultipleComponent]
     public sealed class BaseComponent : GameFrameworkComponent
@@ -47,6 +48,7 @@ namespace UnityGameFramework.Runtime
             m_LogHelper = new LogHelper();
             Log.SetLogHelper(m_LogHelper);
             GameFrameworkEntry.GetModule<IFileSystemManager>().AddFileLoaderAgentHelper(new DefaultFileLoaderAgentHelper());
+            GameFrameworkEntry.GetModule<ILocalstorageManager>().SetLocalstorageHelper(new SqlitestorageHelper());
             if (m_EditorResourceMode)
             {
                 // Asset names are files under the project folder, the folder above the data path.
