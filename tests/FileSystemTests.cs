@@ -40,7 +40,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MissingFileAndSlowReadFail()
+        public void MissingFileAndSlowReadFailAndRemovedLoadsStop()
         {
             File.WriteAllBytes(Path.Combine(Application.persistentDataPath, "big.bin"), new byte[3 << 20]);
             m_Files.Read("missing.bin");
@@ -48,6 +48,14 @@ namespace Tests
             Scene.Run(5);
 
             Assert.Equal(new[] { "start missing.bin", "failure Could", "start big.bin", "update 1048576", "update 2097152", "failure Timeout" }, m_Events);
+
+            m_Files.Read("big.bin", FileSource.Persistent, 1f, null);
+            m_Files.Read("big.bin");
+            Scene.Run(2);
+            m_Files.RemoveAllFileLoader();
+            Scene.Run(3);
+            Assert.Equal(new[] { "start big.bin", "update 1048576" }, m_Events.GetRange(6, m_Events.Count - 6));
+            Assert.Equal((1, 0), (m_Files.FreeAgentCount, m_Files.WaitingTaskCount));
         }
     }
 }
