@@ -12,7 +12,7 @@ namespace Tests
     public class LocalstorageTests : SceneTest
     {
         private readonly ILocalstorageManager m_Storage = GameFrameworkEntry.GetModule<ILocalstorageManager>();
-        private readonly LuaState m_Lua = new LuaState();
+        private readonly LuaState m_Lua;
         private readonly List<string> m_Events = new List<string>();
 
         public LocalstorageTests()
@@ -20,12 +20,12 @@ namespace Tests
             Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
             m_Storage.ConnectSuccessEventHandler += (sender, e) => m_Events.Add("success");
             m_Storage.ConnectFaildEventHandler += (sender, e) => m_Events.Add("faild " + e.Message);
+            m_Lua = Main.GetLuaState();
             m_Lua.DoString("ann = { id = 1, name = 'ann' } bob = { id = 2, name = 'bob' } cat = { name = 'cat' } quote = { name = \"it's\" } drop = { name = \"'); drop table users; --\" }");
         }
 
         public override void Dispose()
         {
-            m_Lua.Dispose();
             base.Dispose();
             Directory.Delete(Application.persistentDataPath, true);
         }
