@@ -37,6 +37,16 @@ namespace Tests
         }
 
         [Fact]
+        public void LuaCallsIntoCSharpThroughWraps()
+        {
+            LuaTable main = Main;
+            string typeError = main.GetLuaFunction("Probe").Invoke<string>();
+
+            Assert.Equal("Probe 7.0 true Resource (UnityGameFramework.Runtime.ResourceComponent) false false invalid arguments to method: UnityGameFramework.Runtime.ResourceComponent.LoadAsset;", main.GetStringField("log"));
+            Assert.Contains("LoadAssetCallbacks", typeError);
+        }
+
+        [Fact]
         public void LuaFunctionsStandInForRegisteredDelegates()
         {
             LuaTable main = Main;

@@ -41,6 +41,18 @@ function Main.Describe(...)
     return select("#", ...)
 end
 
+-- Calls into C# through a wrap: a property set and get, equality, tostring, and calls with a wrong
+-- argument type and a wrong argument count, each caught by pcall.
+function Main.Probe()
+    local resource = GameEntry.ResourceComponent
+    resource.UnloadUnusedAssetsInterval = 7
+    local typeOk, typeError = pcall(resource.LoadAsset, resource, "Assets/Res/Note.txt", 5)
+    local countOk, countError = pcall(resource.LoadAsset, resource)
+    record(string.format("Probe %s %s %s %s %s %s", resource.UnloadUnusedAssetsInterval, tostring(resource == GameEntry.ResourceComponent),
+        tostring(resource), tostring(typeOk), tostring(countOk), countError))
+    return typeError
+end
+
 function OnApplicationError(message)
     record("Error " .. tostring(message))
 end
