@@ -11,6 +11,9 @@ public static class LuaBinder
         UnityGameFramework_Runtime_DataTableComponentWrap.Register(L);
         UnityGameFramework_Runtime_ConfigComponentWrap.Register(L);
         UnityGameFramework_Runtime_CaptureCompleteEventArgsWrap.Register(L);
+        GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);
+        UnityGameFramework_Runtime_DownloadSuccessEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_ResourceComponentWrap.Register(L);
         DelegateFactory.Register();
     }
 }
