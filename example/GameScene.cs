@@ -32,6 +32,8 @@ namespace Example
             Add<ResourceComponent>(root, "Resource");
             Add<DataTableComponent>(root, "Data Table");
             Add<ConfigComponent>(root, "Config");
+            Add<LocalizationComponent>(root, "Localization");
+            Add<UIComponent>(root, "UI");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             root.SetActive(true);

@@ -14,6 +14,14 @@ public static class LuaBinder
         GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);
         UnityGameFramework_Runtime_DownloadSuccessEventArgsWrap.Register(L);
         UnityGameFramework_Runtime_ResourceComponentWrap.Register(L);
+        UnityGameFramework_Runtime_UIComponentWrap.Register(L);
+        UnityGameFramework_Runtime_CloseUIFormCompleteEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_CanvasUIGroupHelperWrap.Register(L);
+        UnityGameFramework_Runtime_CanvasUIGroupAutoMatchHelperWrap.Register(L);
+        UnityGameFramework_Runtime_MVVM_DataCommandWrap.Register(L);
+        UnityGameFramework_Runtime_MVVM_DataItemCommandWrap.Register(L);
+        UnityGameFramework_Runtime_MVVM_DataItemBindingWrap.Register(L);
+        TargetParticleWrap.Register(L);
         DelegateFactory.Register();
     }
 }

@@ -16,7 +16,7 @@ namespace UnityGameFramework.Runtime
         private ResourceComponent m_ResourceComponent = null;
 
         [SerializeField]
-        private string m_DictionaryAssetName = null;
+        private string m_DictionaryAssetName = "Assets/Localization/Dictionary.txt";
 
         private void Start()
         {
