@@ -112,5 +112,96 @@ namespace Tests
             Call("Close", "c", null);
             Assert.Equal("a OnDepthChanged 10 3;a OnResume;a OnReveal;c OnDepthChanged 10 2;c OnCover;b OnDepthChanged 10 1;a OnRefocus again;c OnPause;c OnClose nil;a OnDepthChanged 10 2;b OnDepthChanged 10 1;", TakeLog());
         }
+        [Fact]
+        public void GroupHelpersBuildCanvasesSortedByDepthAndAutoMatchFollowsTheScreen()
+        {
+            Screen.width = 2436;
+            Screen.height = 1125;
+            try
+            {
+                Call("Groups");
+                CanvasUIGroupHelper main = GameObject.Find("UI Group - Main").GetComponent<CanvasUIGroupHelper>();
+                CanvasUIGroupAutoMatchHelper top = GameObject.Find("UI Group - Top").GetComponent<CanvasUIGroupAutoMatchHelper>();
+                Assert.Equal((10, RenderMode.ScreenSpaceOverlay, 0.5f), (main.m_Canvas.sortingOrder, main.m_Canvas.renderMode, main.m_CanvasScaler.matchWidthOrHeight));
+                Assert.Equal((20, 1f, CanvasScaler.ScaleMode.ScaleWithScreenSize, 1334f), (top.m_Canvas.sortingOrder, top.m_CanvasScaler.matchWidthOrHeight, top.m_CanvasScaler.uiScaleMode, top.m_CanvasScaler.referenceResolution.x));
+                Assert.NotNull(top.m_raycaster);
+
+                // Between the bounds the last match stays; at or under the lower bound width is matched.
+                Screen.width = 1334;
+                Screen.height = 750;
+                Call("Rematch", top, 30);
+                Assert.Equal((30, 1f), (top.m_Canvas.sortingOrder, top.m_CanvasScaler.matchWidthOrHeight));
+                Screen.width = 1024;
+                Screen.height = 768;
+                Call("Rematch", top, 30);
+                Assert.Equal(0f, top.m_CanvasScaler.matchWidthOrHeight);
+            }
+            finally
+            {
+                Screen.width = 1920;
+                Screen.height = 1080;
+            }
+        }
+
+        [Fact]
+        public void DataCommandsCallTheirLuaFunctionWhenClickedUntilRemoved()
+        {
+            Call("Groups");
+            UIForm form = Open("first", "Main", false);
+            Button button = form.GetComponentInChildren<Button>();
+            EventTrigger trigger = form.GetComponentInChildren<EventTrigger>();
+            Call("Bind", button.GetComponent<DataCommand>(), trigger.GetComponent<DataItemCommand>(), button.GetComponent<DataItemBinding>());
+            Assert.EndsWith("Bind OnCommand 2 Button (UnityGameFramework.Runtime.MVVM.DataItemBinding);", TakeLog());
+
+            button.OnPointerClick(new PointerEventData());
+            trigger.OnPointerDown(new PointerEventData());
+            trigger.OnPointerClick(new PointerEventData());
+            Call("Unbind", button.GetComponent<DataCommand>());
+            Call("Unbind", trigger.GetComponent<DataItemCommand>());
+            button.OnPointerClick(new PointerEventData());
+            trigger.OnPointerDown(new PointerEventData());
+            Assert.Equal("OnCommand save 2;OnCommand press;", TakeLog());
+        }
+
+        [Fact]
+        public void UIParticlesRenderIntoTheImageAndFlyToTheTargetBetweenDelayAndLife()
+        {
+            GameObject view = new GameObject("View", typeof(RectTransform));
+            ((RectTransform)view.transform).sizeDelta = new Vector2(200.6f, 100f);
+            UIParticleComponent particles = view.AddComponent<UIParticleComponent>();
+            Camera camera = view.GetComponent<Camera>();
+            Assert.Equal((200, 100, 1 << 9, true), (camera.targetTexture.width, camera.targetTexture.height, camera.cullingMask, camera.orthographic));
+            Assert.Same(camera.targetTexture, view.GetComponent<RawImage>().texture);
+
+            GameObject effect = new GameObject("Effect");
+            ParticleSystem system = effect.AddComponent<ParticleSystem>();
+            system.SetParticles(new[] { new ParticleSystem.Particle { position = Vector3.zero } }, 1);
+            TargetParticle target = effect.AddComponent<TargetParticle>();
+            effect.AddComponent<GrabTexture>();
+            particles.SetUIParticle(effect);
+            GameObject duplicate = new GameObject("Effect");
+            particles.SetUIParticle(duplicate);
+            Call("Aim", target, 0.15, 0.35);
+
+            ParticleSystem.Particle[] live = new ParticleSystem.Particle[1];
+            List<float> xs = new List<float>();
+            for (int i = 0; i < 5; i++)
+            {
+                Scene.Run(1, 0.1f);
+                system.GetParticles(live);
+                xs.Add(live[0].position.x);
+            }
+
+            Assert.Equal(new[] { 0f, 5f, 7.5f, 7.5f, 7.5f }, xs);
+            Assert.Equal(new Vector3(0, 0, 1), effect.transform.localPosition);
+            Assert.True(duplicate == null);
+            Assert.Equal("Grab", Assert.Single(effect.GetComponent<Camera>().GetCommandBuffers(UnityEngine.Rendering.CameraEvent.BeforeForwardAlpha)).name);
+
+            // Playing again restarts the effect's clock.
+            particles.PlayUIParticle();
+            Scene.Run(2, 0.1f);
+            system.GetParticles(live);
+            Assert.Equal(8.75f, live[0].position.x);
+        }
     }
 }

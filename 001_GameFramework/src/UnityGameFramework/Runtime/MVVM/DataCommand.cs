@@ -98,7 +98,7 @@ namespace UnityGameFramework.Runtime.MVVM
         /// </summary>
         public void RemoveEvent()
         {
-            if (Button == null)
+            if (Type == EventTriggerType.Submit && Button == null)
             {
                 return;
             }
