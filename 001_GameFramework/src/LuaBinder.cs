@@ -8,6 +8,11 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        PageViewWrap.Register(L);
+        RadioButtonWrap.Register(L);
+        UnityEngine_UI_LuaLineChartWrap.Register(L);
+        UnityGameFramework_Custom_LoopItemComponentWrap.Register(L);
+        UnityGameFramework_Custom_LoopItemWrap.Register(L);
         DelegateFactory.Register();
     }
 }

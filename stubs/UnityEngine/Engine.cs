@@ -36,6 +36,7 @@ namespace UnityEngine
                 }
             }
 
+            UI.Graphic.RebuildDirty();
             foreach ((Object obj, float at) in s_ToDestroy.ToArray())
             {
                 if (at <= Time.time)

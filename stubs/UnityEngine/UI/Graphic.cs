@@ -1,4 +1,7 @@
 // Stand-in for the Unity engine's UI graphics (UnityEngine.UI): images and text hold their values and draw nothing.
+// A graphic marked dirty (SetVerticesDirty, and on enable) has its mesh rebuilt through OnPopulateMesh at
+// the end of the frame, as the engine does before it renders the canvases.
+using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -19,6 +22,47 @@ namespace UnityEngine.UI
         public RectTransform rectTransform
         {
             get { return transform as RectTransform; }
+        }
+
+        private static readonly List<Graphic> s_Dirty = new List<Graphic>();
+
+        /// <summary>
+        /// The mesh last built, as the engine's canvas renderer holds it.
+        /// </summary>
+        internal VertexHelper m_Mesh;
+
+        public virtual void SetVerticesDirty()
+        {
+            if (!s_Dirty.Contains(this))
+            {
+                s_Dirty.Add(this);
+            }
+        }
+
+        protected override void OnEnable()
+        {
+            SetVerticesDirty();
+        }
+
+        protected virtual void OnPopulateMesh(VertexHelper vh)
+        {
+            vh.Clear();
+        }
+
+        /// <summary>
+        /// Rebuilds the meshes of the dirty graphics that are active.
+        /// </summary>
+        internal static void RebuildDirty()
+        {
+            foreach (Graphic graphic in s_Dirty.ToArray())
+            {
+                s_Dirty.Remove(graphic);
+                if (graphic != null && graphic.isActiveAndEnabled)
+                {
+                    graphic.m_Mesh = new VertexHelper();
+                    graphic.OnPopulateMesh(graphic.m_Mesh);
+                }
+            }
         }
     }
 

@@ -1,0 +1,65 @@
+namespace GameFramework.ObjectPool
+{
+    /// <summary>
+    /// 对象池接口。
+    /// </summary>
+    /// <typeparam name="T">对象类型。</typeparam>
+    public interface IObjectPool<T> where T : ObjectBase
+    {
+        /// <summary>
+        /// 获取或设置对象池自动释放可释放对象的间隔秒数。
+        /// </summary>
+        float AutoReleaseInterval
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 获取或设置对象池的容量。Setting it releases the unused objects over the new capacity.
+        /// </summary>
+        int Capacity
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 获取或设置对象池对象过期秒数。Setting it releases the unused objects expired by the new time.
+        /// </summary>
+        float ExpireTime
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 获取或设置对象池的优先级。
+        /// </summary>
+        int Priority
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 创建对象。
+        /// </summary>
+        /// <param name="obj">对象。</param>
+        /// <param name="spawned">对象是否已被获取。</param>
+        void Register(T obj, bool spawned);
+
+        /// <summary>
+        /// 获取对象：an unused object of the given name, or null when there is none.
+        /// </summary>
+        /// <param name="name">对象名称。</param>
+        /// <returns>要获取的对象。</returns>
+        T Spawn(string name);
+
+        /// <summary>
+        /// 回收对象。
+        /// </summary>
+        /// <param name="target">要回收的对象的目标。</param>
+        void Unspawn(object target);
+    }
+}

@@ -1,0 +1,16 @@
+namespace GameFramework.ObjectPool
+{
+    /// <summary>
+    /// 对象池管理器。
+    /// </summary>
+    public interface IObjectPoolManager
+    {
+        /// <summary>
+        /// 创建允许单次获取的对象池。
+        /// </summary>
+        /// <typeparam name="T">对象类型。</typeparam>
+        /// <param name="name">对象池名称。</param>
+        /// <returns>要创建的允许单次获取的对象池。</returns>
+        IObjectPool<T> CreateSingleSpawnObjectPool<T>(string name) where T : ObjectBase;
+    }
+}

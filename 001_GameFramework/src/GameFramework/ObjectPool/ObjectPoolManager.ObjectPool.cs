@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+
+namespace GameFramework.ObjectPool
+{
+    internal sealed partial class ObjectPoolManager : GameFrameworkModule, IObjectPoolManager
+    {
+        /// <summary>
+        /// 对象池。
+        /// </summary>
+        /// <typeparam name="T">对象类型。</typeparam>
+        private sealed class ObjectPool<T> : ObjectPoolBase, IObjectPool<T> where T : ObjectBase
+        {
+            private readonly string m_Name;
+            private readonly List<T> m_Objects = new List<T>();
+            private int m_Capacity = int.MaxValue;
+            private float m_ExpireTime = float.MaxValue;
+            private float m_Time;
+            private float m_AutoReleaseTime;
+
+            public ObjectPool(string name)
+            {
+                m_Name = name;
+                AutoReleaseInterval = float.MaxValue;
+            }
+
+            public float AutoReleaseInterval
+            {
+                get;
+                set;
+            }
+
+            public int Capacity
+            {
+                get
+                {
+                    return m_Capacity;
+                }
+                set
+                {
+                    m_Capacity = value;
+                    Release();
+                }
+            }
+
+            public float ExpireTime
+            {
+                get
+                {
+                    return m_ExpireTime;
+                }
+                set
+                {
+                    m_ExpireTime = value;
+                    Release();
+                }
+            }
+
+            public int Priority
+            {
+                get;
+                set;
+            }
+
+            public void Register(T obj, bool spawned)
+            {
+                obj.IsInUse = spawned;
+                obj.LastUseTime = m_Time;
+                m_Objects.Add(obj);
+                if (m_Objects.Count > m_Capacity)
+                {
+                    Release();
+                }
+            }
+
+            public T Spawn(string name)
+            {
+                foreach (T obj in m_Objects)
+                {
+                    if (!obj.IsInUse && obj.Name == name)
+                    {
+                        obj.IsInUse = true;
+                        obj.LastUseTime = m_Time;
+                        return obj;
+                    }
+                }
+
+                return null;
+            }
+
+            public void Unspawn(object target)
+            {
+                foreach (T obj in m_Objects)
+                {
+                    if (obj.Target == target)
+                    {
+                        obj.IsInUse = false;
+                        obj.LastUseTime = m_Time;
+                        return;
+                    }
+                }
+
+                throw new GameFrameworkException(string.Format("Can not find target in object pool '{0}'.", m_Name));
+            }
+
+            internal override void Update(float elapseSeconds, float realElapseSeconds)
+            {
+                m_Time += realElapseSeconds;
+                m_AutoReleaseTime += realElapseSeconds;
+                if (m_AutoReleaseTime < AutoReleaseInterval)
+                {
+                    return;
+                }
+
+                m_AutoReleaseTime = 0f;
+                Release();
+            }
+
+            internal override void Shutdown()
+            {
+                foreach (T obj in m_Objects)
+                {
+                    obj.Release(true);
+                }
+
+                m_Objects.Clear();
+            }
+
+            /// <summary>
+            /// 释放对象池中的可释放对象：unused objects, least recently used first, while the pool holds more
+            /// than its capacity or the object has expired.
+            /// </summary>
+            private void Release()
+            {
+                int toReleaseCount = m_Objects.Count - m_Capacity;
+                float expireTime = m_Time - m_ExpireTime;
+                List<T> candidates = m_Objects.FindAll(obj => !obj.IsInUse);
+                candidates.Sort((a, b) => a.LastUseTime.CompareTo(b.LastUseTime));
+                foreach (T obj in candidates)
+                {
+                    if (toReleaseCount <= 0 && obj.LastUseTime > expireTime)
+                    {
+                        break;
+                    }
+
+                    m_Objects.Remove(obj);
+                    obj.Release(false);
+                    toReleaseCount--;
+                }
+            }
+        }
+    }
+}
