@@ -186,8 +186,14 @@ namespace Tests
             LuaLineChart chart = views.GetComponentInChildren<LuaLineChart>();
 
             Assert.Equal("1 2 3 2 0 0 2", Lua("Views").Invoke<string>(pageView, tabs, chart));
+            ScrollRect pages = pageView.GetComponent<ScrollRect>();
             Scene.Run(120);
-            Assert.Equal(2f / 3f, pageView.GetComponent<ScrollRect>().horizontalNormalizedPosition, 2);
+            Assert.Equal(2f / 3f, pages.horizontalNormalizedPosition, 2);
+            pageView.OnBeginDrag(null);
+            pages.horizontalNormalizedPosition = 0.3f;
+            Scene.Run(1);
+            pageView.OnEndDrag(null);
+            Assert.Equal((0.3f, 1), (pages.horizontalNormalizedPosition, pageView.getcurrentPageIndex()));
 
             Assert.Equal(new[] { false, true, false }, tabs.gameObjects.Select(page => page.activeSelf));
             Assert.Equal(new[] { Color.white, new Color(1f, 0f, 0f, 1f), Color.white }, tabs.texts.Select(text => text.color));
