@@ -30,6 +30,7 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<EntityComponent>(root, "Entity");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             root.SetActive(true);

@@ -8,6 +8,8 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        UnityGameFramework_Runtime_EntityComponentWrap.Register(L);
+        UnityGameFramework_Runtime_EntityLogicWrap.Register(L);
         DelegateFactory.Register();
     }
 }

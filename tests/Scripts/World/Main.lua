@@ -1,0 +1,70 @@
+-- Entrance procedure for the world tests: each frame OnUpdate resumes the scenario the test names in
+-- Main.scenario, which works through the components in GameEntry and records what it sees in Main.log.
+local Main = { log = "" }
+Main.__index = Main
+
+local function record(...)
+    local parts = table.pack(...)
+    for i = 1, parts.n do
+        parts[i] = tostring(parts[i])
+    end
+    Main.log = Main.log .. table.concat(parts, " ", 1, parts.n) .. ";"
+end
+
+local function waitFor(condition)
+    while not condition() do
+        coroutine.yield()
+    end
+end
+
+function Main.New(adapter)
+    return setmetatable({}, Main)
+end
+
+function Main:OnEnter(owner)
+    self.run = coroutine.create(Main[Main.scenario])
+end
+
+function Main:OnUpdate(owner, elapseSeconds, realElapseSeconds)
+    if coroutine.status(self.run) == "suspended" then
+        local ok, message = coroutine.resume(self.run)
+        if not ok then
+            record("error " .. tostring(message))
+        end
+    end
+end
+
+function Main.entities()
+    local entities = GameEntry.EntityComponent
+    local logic = typeof(UnityGameFramework.Runtime.EntityLogic)
+    local hero = "Assets/Entities/Hero.prefab"
+    record("group", entities:AddEntityGroup("Heroes", 60, 8, 60, 0), entities:AddEntityGroup("Heroes", 1, 1, 1, 0), entities:HasEntityGroup("Heroes"), entities.EntityGroupCount)
+    entities:ShowEntity(1, logic, hero, "Heroes")
+    entities:ShowEntity(2, logic, hero, "Heroes", "sword")
+    record("loading", entities:IsLoadingEntity(1), #entities:GetAllLoadingEntityIds(), entities:HasEntity(1))
+    waitFor(function() return entities:HasEntity(2) end)
+    Main.first, Main.second = entities:GetEntity(1), entities:GetEntity(2)
+    record("shown", entities.EntityCount, #entities:GetEntities(hero), entities:IsValidEntity(Main.second), entities:IsLoadingEntity(1))
+
+    entities:AttachEntity(2, 1, "Body/Hand")
+    record("attached", entities:GetParentEntity(2) == Main.first, entities:GetChildEntities(Main.first)[1] == Main.second)
+    entities:DetachEntity(2)
+    record("detached", entities:GetParentEntity(Main.second), #entities:GetChildEntities(1))
+
+    entities:HideEntity(2)
+    record("hidden", entities:HasEntity(2), entities:IsValidEntity(Main.second))
+    entities:ShowEntity(3, logic, hero, "Heroes")
+    Main.third = entities:GetEntity(3)
+    record("reused", Main.third == Main.second, entities:IsLoadingEntity(3))
+    record("taken", pcall(entities.ShowEntity, entities, 3, logic, hero, "Heroes"))
+end
+
+-- Reads and renames an entity logic through its binding.
+function Main.DescribeLogic(logic, entity)
+    local before = logic.Name
+    logic.Name = "Renamed"
+    Main.cachedTransform = logic.CachedTransform
+    return string.format("%s %s %s %s", before, logic.Name, tostring(logic.IsAvailable), tostring(logic.Entity == entity))
+end
+
+return Main

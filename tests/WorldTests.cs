@@ -1,0 +1,110 @@
+using GameFramework;
+using LuaInterface;
+using UnityEngine;
+using UnityGameFramework.Runtime;
+using Xunit;
+
+namespace Tests
+{
+    public class WorldTests : SceneTest
+    {
+        private const string Hero = "Assets/Entities/Hero.prefab";
+
+        public WorldTests() : base("Scripts/World")
+        {
+        }
+
+        private Entity[] ShowHeroes(EntityComponent entities, params int[] ids)
+        {
+            foreach (int id in ids)
+            {
+                entities.ShowEntity(id, typeof(EntityLogic), Hero, "Heroes");
+            }
+
+            Scene.Run(3);
+            return System.Array.ConvertAll(ids, entities.GetEntity);
+        }
+
+        private LuaTable Play(string scenario, int frames = 10)
+        {
+            LuaTable main = Main;
+            main["scenario"] = scenario;
+            Scene.Run(frames);
+            return main;
+        }
+
+        [Fact]
+        public void LuaShowsAttachesHidesAndReusesEntities()
+        {
+            LuaTable main = Play("entities");
+            Assert.Equal("group true false true 1;loading true 2 false;shown 2 2 true false;attached true true;detached nil 0;hidden false false;reused true false;"
+                + "taken false Entity id '3' is already exist.;", main.GetStringField("log"));
+
+            Entity first = (Entity)main["first"];
+            Entity third = (Entity)main["third"];
+            Assert.True(first.Logic.IsAvailable);
+            Assert.Equal("[Entity 2] Renamed true true", main.GetLuaFunction("DescribeLogic").Invoke<string>(third.Logic, third));
+            Assert.Same(third.transform, main["cachedTransform"]);
+            Assert.Equal("Entity Group - Heroes", third.transform.parent.name);
+        }
+
+        [Fact]
+        public void AttachingMovesAnEntityUnderOneParentAndHidingTheParentHidesItsChildren()
+        {
+            EntityComponent entities = GameEntry.GetComponent<EntityComponent>();
+            Scene.Run(1);
+            entities.AddEntityGroup("Heroes", 60f, 8, 60f, 0);
+            Entity[] e = ShowHeroes(entities, 1, 2, 3);
+            Transform group = e[0].transform.parent;
+
+            entities.AttachEntity(e[1], e[0], "Body/Hand");
+            Assert.Same(e[0].transform.Find("Body/Hand"), e[1].transform.parent);
+            entities.AttachEntity(2, 3, "Missing");
+            Assert.Same(e[2].transform, e[1].transform.parent);
+            Assert.Empty(entities.GetChildEntities(1));
+            Assert.Contains(EngineLog, log => log.Message == "Can not find transform path 'Missing' from parent entity '[Entity 3]'.");
+            Assert.Throws<GameFrameworkException>(() => entities.AttachEntity(1, 1));
+
+            entities.DetachChildEntities(3);
+            Assert.Same(group, e[1].transform.parent);
+            Assert.Null(entities.GetParentEntity(2));
+
+            entities.AttachEntity(2, 3);
+            entities.AttachEntity(3, 1, e[0].transform.Find("Body"));
+            entities.HideEntity(1);
+            Assert.Equal(0, entities.EntityCount);
+            Assert.All(e, entity => Assert.True(entity.transform.parent == group && !entity.gameObject.activeSelf && !entity.Logic.IsAvailable));
+        }
+
+        [Fact]
+        public void HiddenInstancesStayPooledUntilReleasedByCapacityPriorityAndExpiryButNeverWhileLocked()
+        {
+            EntityComponent entities = GameEntry.GetComponent<EntityComponent>();
+            Scene.Run(1);
+            entities.AddEntityGroup("Heroes", 1f, 2, 10f, 0);
+            Entity[] e = ShowHeroes(entities, 1, 2, 3, 4);
+            entities.SetInstanceLocked(e[0], true);
+            entities.SetInstanceLocked(e[1], true);
+            entities.SetInstancePriority(e[0], 5);
+            entities.HideEntity(1);
+            entities.HideEntity(2);
+            entities.HideEntity(3);
+            Scene.Run(1);
+            Assert.True(e[0] != null && e[1] != null && e[2] == null);
+
+            entities.SetInstanceLocked(e[0], false);
+            entities.SetInstanceLocked(e[1], false);
+            Scene.Run(1, 1f);
+            Assert.True(e[0] != null && e[1] == null);
+            Scene.Run(1, 10f);
+            Assert.True(e[0] == null && e[3] != null);
+
+            entities.ShowEntity(5, typeof(EntityLogic), Hero, "Heroes");
+            entities.HideEntity(5);
+            Assert.False(entities.IsLoadingEntity(5));
+            entities.ShowEntity(5, typeof(EntityLogic), Hero, "Heroes");
+            Scene.Run(3);
+            Assert.Equal(2, e[3].transform.parent.childCount);
+        }
+    }
+}
