@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Audio;
 using UnityGameFramework.Runtime;
 
 namespace Example
@@ -31,6 +32,7 @@ namespace Example
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
             Add<EntityComponent>(root, "Entity");
+            Add<SoundComponent>(root, "Sound", ("m_AudioMixer", new AudioMixer { name = "Master" }));
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             root.SetActive(true);

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using GameFramework;
+using GameFramework.Sound;
 using LuaInterface;
 using UnityEngine;
 using UnityGameFramework.Runtime;
@@ -46,6 +49,70 @@ namespace Tests
             Assert.Equal("[Entity 2] Renamed true true", main.GetLuaFunction("DescribeLogic").Invoke<string>(third.Logic, third));
             Assert.Same(third.transform, main["cachedTransform"]);
             Assert.Equal("Entity Group - Heroes", third.transform.parent.name);
+        }
+
+        private void RunTo(LuaTable main, string step)
+        {
+            for (int i = 0; i < 100 && main.GetStringField("step") != step; i++)
+            {
+                Scene.Run(1);
+            }
+
+            Assert.Equal(step, main.GetStringField("step"));
+        }
+
+        [Fact]
+        public void LuaPlaysPausesResumesStopsAndMutesSounds()
+        {
+            LuaTable main = Main;
+            main["scenario"] = "sounds";
+            RunTo(main, "playing");
+            AudioSource music = GameObject.Find("Sound Agent Helper - Music - 0").GetComponent<AudioSource>();
+            AudioSource voice = GameObject.Find("Sound Agent Helper - Voice - 0").GetComponent<AudioSource>();
+            Assert.True(music.isPlaying && voice.isPlaying);
+            Assert.Equal(("Tone", "Sound 2", 0.5f), (music.clip.name, voice.clip.name, voice.volume));
+            Assert.Equal("Master", ((UnityEngine.Object)main["mixer"]).name);
+            RunTo(main, "paused");
+            Assert.False(music.isPlaying);
+            Assert.Equal("Tone", music.clip.name);
+            RunTo(main, "resumed");
+            Assert.True(music.isPlaying);
+            RunTo(main, "stopped");
+            Assert.Null(music.clip);
+            Assert.True(voice.mute);
+            Assert.Equal(0.25f, voice.volume);
+            Scene.Run(1);
+            Assert.Equal("groups true true false 2 true;ids 1 2 true 1 false;stop true;again false false Can not find sound '1'.;", main.GetStringField("log"));
+        }
+
+        [Fact]
+        public void SoundsTakeOverAgentsOfLowerPriorityFadeAndFollowTheirEntity()
+        {
+            SoundComponent sounds = GameEntry.GetComponent<SoundComponent>();
+            EntityComponent entities = GameEntry.GetComponent<EntityComponent>();
+            Scene.Run(1);
+            entities.AddEntityGroup("Heroes", 60f, 8, 60f, 0);
+            Entity hero = ShowHeroes(entities, 1)[0];
+            sounds.AddSoundGroup("Effects", true, false, 1f, 1);
+            AudioSource agent = GameObject.Find("Sound Agent Helper - Effects - 0").GetComponent<AudioSource>();
+            byte[] tone = File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Assets/Sounds/Tone.wav"));
+
+            int low = sounds.PlaySoundByByte(tone, "Effects", new PlaySoundParams(), new Vector3(1f, 2f, 3f), null);
+            Assert.Equal(new Vector3(1f, 2f, 3f), agent.transform.position);
+            sounds.PlaySoundByByte(tone, "Effects");
+            Assert.Equal("Sound " + low, agent.clip.name);
+            int high = sounds.PlaySoundByByte(tone, "Effects", new PlaySoundParams { Priority = 1, FadeInSeconds = 1f }, hero);
+            Assert.Equal("Sound " + high, agent.clip.name);
+
+            hero.transform.position = new Vector3(5f, 0f, 0f);
+            Scene.Run(1, 0.5f);
+            Assert.Equal((new Vector3(5f, 0f, 0f), 0.5f), (agent.transform.position, agent.volume));
+            sounds.StopSound(high, 1f);
+            Scene.Run(1, 0.25f);
+            Assert.Equal((true, 0.375f), (agent.isPlaying, agent.volume));
+            entities.HideEntity(hero);
+            Scene.Run(1);
+            Assert.Null(agent.clip);
         }
 
         [Fact]

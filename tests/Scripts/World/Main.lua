@@ -17,6 +17,18 @@ local function waitFor(condition)
     end
 end
 
+-- Marks a step the test looks at, and waits for the next frame.
+local function step(name)
+    Main.step = name
+    coroutine.yield()
+end
+
+-- A wave file of 16-bit mono samples at 8000 Hz.
+local function wave(samples)
+    local data = string.rep(string.pack("<i2", 1000), samples)
+    return string.pack("<c4I4c4c4I4I2I2I4I4I2I2c4I4", "RIFF", 36 + #data, "WAVE", "fmt ", 16, 1, 1, 8000, 16000, 2, 16, "data", #data) .. data
+end
+
 function Main.New(adapter)
     return setmetatable({}, Main)
 end
@@ -57,6 +69,25 @@ function Main.entities()
     Main.third = entities:GetEntity(3)
     record("reused", Main.third == Main.second, entities:IsLoadingEntity(3))
     record("taken", pcall(entities.ShowEntity, entities, 3, logic, hero, "Heroes"))
+end
+
+function Main.sounds()
+    local sounds = GameEntry.SoundComponent
+    record("groups", sounds:AddSoundGroup("Music", 1), sounds:AddSoundGroup("Voice", false, false, 0.5, 1), sounds:AddSoundGroup("Music", 2), sounds.SoundGroupCount, sounds:HasSoundGroup("Voice"))
+    Main.mixer = sounds.AudioMixer
+    local music = sounds:PlaySound("Assets/Sounds/Tone.wav", "Music")
+    local voice = sounds:PlaySoundByByte(wave(4000), "Voice")
+    record("ids", music, voice, sounds:IsLoadingSound(music), sounds:GetAllLoadingSoundSerialIds()[1], sounds:IsLoadingSound(voice))
+    waitFor(function() return not sounds:IsLoadingSound(music) end)
+    step("playing")
+    sounds:PauseSound(music)
+    step("paused")
+    sounds:ResumeSound(music)
+    step("resumed")
+    sounds:SetSoundGroupMuteVolume("Voice", true, 0.25)
+    record("stop", sounds:StopSound(music))
+    step("stopped")
+    record("again", sounds:StopSound(music), pcall(sounds.PauseSound, sounds, music))
 end
 
 -- Reads and renames an entity logic through its binding.

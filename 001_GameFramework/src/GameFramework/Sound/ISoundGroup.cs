@@ -22,30 +22,27 @@ namespace GameFramework.Sound
         }
 
         /// <summary>
-        /// 获取或设置声音组中的声音是否避免被同优先级声音替换。
+        /// 获取声音组中的声音是否避免被同优先级声音替换。
         /// </summary>
         bool AvoidBeingReplacedBySamePriority
         {
             get;
-            set;
         }
 
         /// <summary>
-        /// 获取或设置声音组静音。
+        /// 获取声音组静音。
         /// </summary>
         bool Mute
         {
             get;
-            set;
         }
 
         /// <summary>
-        /// 获取或设置声音组音量。
+        /// 获取声音组音量。
         /// </summary>
         float Volume
         {
             get;
-            set;
         }
     }
 }
