@@ -94,6 +94,7 @@ namespace POpusCodec
 			//录音时间过短 取消
 			if (Time.time - recordTime < 1)
 			{
+				Microphone.End(null);
 				IsRecording = false;
 				return null;
 			}
