@@ -27,6 +27,7 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<LuaComponent>(root, "Lua");
+            Add<SDKComponent>(root, "SDK");
             root.SetActive(true);
             return new GameScene(root);
         }
