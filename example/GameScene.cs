@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 
@@ -18,15 +19,19 @@ namespace Example
         public GameObject Root { get; private set; }
 
         /// <summary>
-        /// Builds the scene. The script folder is where the Lua component looks for the game's scripts.
+        /// Builds the scene. The script folder is where the Lua component looks for the game's scripts;
+        /// its Main module is the entrance procedure.
         /// </summary>
         public static GameScene Load(string scriptFolder)
         {
+            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
             GameObject root = new GameObject("Game Framework");
             root.SetActive(false);
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
-            Add<LuaComponent>(root, "Lua");
+            Add<ResourceComponent>(root, "Resource");
+            Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
+            Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             Add<SDKComponent>(root, "SDK");
             root.SetActive(true);
             return new GameScene(root);

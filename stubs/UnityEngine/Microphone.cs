@@ -72,7 +72,7 @@ namespace UnityEngine
         private static int Capture()
         {
             float[] sample = new float[1];
-            int heard = (int)((Time.realtimeSinceStartup - s_StartTime) * s_Clip.frequency);
+            int heard = (int)Math.Round((Time.realtimeSinceStartup - s_StartTime) * s_Clip.frequency);
             if (!s_Loop)
             {
                 heard = Math.Min(heard, s_Clip.samples);
