@@ -43,7 +43,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The sample the device writes next into its clip.
+        /// The sample the device writes next into its clip (0 once a clip that does not loop is full).
         /// </summary>
         public static int GetPosition(string deviceName)
         {
@@ -53,7 +53,7 @@ namespace UnityEngine
             }
 
             Capture();
-            return s_Loop ? s_Captured % s_Clip.samples : Math.Min(s_Captured, s_Clip.samples) % s_Clip.samples;
+            return s_Captured % s_Clip.samples;
         }
 
         public static void End(string deviceName)
