@@ -34,6 +34,7 @@ namespace Example
             Add<ConfigComponent>(root, "Config");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
+            Add<SDKComponent>(root, "SDK");
             root.SetActive(true);
             return new GameScene(root);
         }
