@@ -45,7 +45,7 @@ namespace Tests
             Assert.Equal(new[] { m_Label }, Query("UI>[2]"));
             Assert.Equal(new[] { m_Items[1] }, Query("Item&tag=Gift"));
             Assert.Equal(new[] { m_Items[1] }, Query("UI>name=Item&tag=Gift&layer=0"));
-            Assert.Equal(new[] { m_Label }, Query("Label-"));
+            Assert.Equal(new[] { m_Items[1] }, Query("Label-"));
             Assert.Equal(new[] { "Game Framework", "UI" }, Query("").Select(go => go.name));
         }
 

@@ -96,7 +96,7 @@ namespace Poco
                 if (condition[0].EndsWith("-"))
                 {
 
-                    result.Add(new UnityNode(root.parent.GetChild(root.GetSiblingIndex()).gameObject));
+                    result.Add(new UnityNode(root.parent.GetChild(root.GetSiblingIndex() - 1).gameObject));
                     return true;
                 }
 
