@@ -3,7 +3,7 @@ namespace GameFramework
     /// <summary>
     /// 游戏框架模块抽象类。
     /// </summary>
-    internal abstract class GameFrameworkModule
+    public abstract class GameFrameworkModule
     {
         /// <summary>
         /// 获取游戏框架模块优先级。优先级较高的模块会优先轮询，并且关闭操作会后进行。

@@ -1,3 +1,4 @@
+using GameFramework;
 using GameFramework.Event;
 using GameFramework.Network;
 using UnityEngine;
@@ -11,6 +12,8 @@ namespace UnityGameFramework.Runtime
     /// </summary>
     public class NetworkComponent: GameFrameworkComponent
     {
+        private EventComponent m_EventComponent = null;
+
         /// <summary>
         /// 获取网络频道数量。
         /// </summary>
@@ -81,6 +84,48 @@ namespace UnityGameFramework.Runtime
         public bool DestroyNetworkChannel(string name)
         {
             return GameFrameworkEntry.GetModule<INetworkManager>().DestroyNetworkChannel(name);
+        }
+
+        private void Start()
+        {
+            m_EventComponent = GameEntry.GetComponent<EventComponent>();
+            INetworkManager networkManager = GameFrameworkEntry.GetModule<INetworkManager>();
+            networkManager.NetworkConnected += OnNetworkConnected;
+            networkManager.NetworkClosed += OnNetworkClosed;
+            networkManager.NetworkSendPacket += OnNetworkSendPacket;
+            networkManager.NetworkMissHeartBeat += OnNetworkMissHeartBeat;
+            networkManager.NetworkError += OnNetworkError;
+            networkManager.NetworkCustomError += OnNetworkCustomError;
+        }
+
+        private void OnNetworkConnected(object sender, GameFramework.Network.NetworkConnectedEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkConnectedEventArgs(e));
+        }
+
+        private void OnNetworkClosed(object sender, GameFramework.Network.NetworkClosedEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkClosedEventArgs(e));
+        }
+
+        private void OnNetworkSendPacket(object sender, GameFramework.Network.NetworkSendPacketEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkSendPacketEventArgs(e));
+        }
+
+        private void OnNetworkMissHeartBeat(object sender, GameFramework.Network.NetworkMissHeartBeatEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkMissHeartBeatEventArgs(e));
+        }
+
+        private void OnNetworkError(object sender, GameFramework.Network.NetworkErrorEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkErrorEventArgs(e));
+        }
+
+        private void OnNetworkCustomError(object sender, GameFramework.Network.NetworkCustomErrorEventArgs e)
+        {
+            m_EventComponent.Fire(this, new NetworkCustomErrorEventArgs(e));
         }
     }
 }
