@@ -29,6 +29,7 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<NetworkComponent>(root, "Network");
             Add<LuaComponent>(root, "Lua");
             root.SetActive(true);
             return new GameScene(root);

@@ -539,14 +539,14 @@ namespace GameFramework.Network
         {
             byte value = stream.GetBuffer()[readBufferIndex];
             readBufferIndex += 1;
-            return isLittleEndian ? value : IPAddress.NetworkToHostOrder((short)value);
+            return value;
         }
 
         private int readSByte(ref MemoryStream stream)
         {
             sbyte value = ((sbyte)stream.GetBuffer()[readBufferIndex]);
             readBufferIndex += 1;
-            return isLittleEndian ? value : IPAddress.NetworkToHostOrder((short)value);
+            return value;
         }
 
         private byte[] readBytes(ref MemoryStream stream)
@@ -614,7 +614,7 @@ namespace GameFramework.Network
                         writeSByte(Convert.ToSByte(source));
                         break;
                     case "binary":
-                        writeBytes((byte[])source);
+                        writeBytes(data.GetTable<byte[]>(prop.name));
                         break;
                     case "string":
                         writeString(source.ToString());

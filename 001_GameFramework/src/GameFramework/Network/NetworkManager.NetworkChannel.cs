@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using LuaInterface;
 
 namespace GameFramework.Network
 {
@@ -329,6 +330,16 @@ namespace GameFramework.Network
             }
 
             /// <summary>
+            /// 向远程主机发送由 Lua 表构成的 Lua 协议消息包。
+            /// </summary>
+            /// <param name="packetId">消息包协议编号。</param>
+            /// <param name="data">消息包内容。</param>
+            public void Send(int packetId, LuaTable data)
+            {
+                Send(new NetworkChannelLuaHelper.LuaPacket(packetId, data), null);
+            }
+
+            /// <summary>
             /// 向远程主机发送字节流。
             /// </summary>
             /// <param name="buffer">要发送的字节流。</param>
@@ -351,6 +362,17 @@ namespace GameFramework.Network
                 {
                     Send(buffer, 0, buffer.Length, userData);
                 }
+            }
+
+            /// <summary>
+            /// 向远程主机发送由 Lua 表构成的 Lua 协议消息包。
+            /// </summary>
+            /// <param name="packetId">消息包协议编号。</param>
+            /// <param name="data">消息包内容。</param>
+            /// <param name="userData">用户自定义数据。</param>
+            public void Send(int packetId, LuaTable data, object userData)
+            {
+                Send(new NetworkChannelLuaHelper.LuaPacket(packetId, data), userData);
             }
 
             /// <summary>
