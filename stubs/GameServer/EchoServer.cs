@@ -20,9 +20,15 @@ namespace GameServer
         {
             m_Listener = new TcpListener(IPAddress.Loopback, port);
             m_Listener.Start();
+            Host = ((IPEndPoint)m_Listener.LocalEndpoint).Address.ToString();
             Port = ((IPEndPoint)m_Listener.LocalEndpoint).Port;
             _ = AcceptAsync();
         }
+
+        /// <summary>
+        /// The address the server listens on.
+        /// </summary>
+        public string Host { get; }
 
         /// <summary>
         /// The port the server listens on.

@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using GameFramework.Network;
+using GameServer;
+using LuaInterface;
+using UnityEngine;
+using UnityGameFramework.Runtime;
+using Xunit;
+
+namespace Tests
+{
+    public class NetworkTests : SceneTest
+    {
+        private readonly EchoServer m_Server = new EchoServer(0);
+        private LuaState m_Lua;
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            m_Server.Dispose();
+            m_Lua?.Dispose();
+        }
+
+        [Fact]
+        public void LuaProtocolChannelEchoesEveryFieldTypeAndReportsItsEvents()
+        {
+            LuaTable module = Require("LuaNetModule");
+            module.GetLuaFunction("Start").Call(module, "lua", new NetworkChannelLuaHelper(module), m_Server.Host, m_Server.Port);
+            RunUntil(() => module["message2"] != null && Events(module).Contains("custom error"), 0.01f);
+
+            Assert.Equal("{i=-5,u=4000000000,f=1.5,s=-300,us=60000,l=-1234567890123,ul=1234567890123,c=200,b=-100,bin=0001FF,str=héllo,arr={1={v=1},2={v=2}},vec={1={v=a},2={v=b},3={v=c}}}", Describe(module["message1"]));
+            Assert.Equal("{m={7=seven}}", Describe(module["message2"]));
+            Assert.Equal("3 not found protocol", ((UnityGameFramework.Runtime.NetworkCustomErrorEventArgs)module["customError"]).CustomErrorData);
+
+            RunUntil(() => Events(module).Contains("closed"), 1f);
+            Assert.Equal(new[] { "connected lua", "sent", "sent", "sent", "custom error", "missed", "missed", "closed" }, Events(module));
+            Assert.Equal(3L, module["heartBeats"]);
+        }
+
+        [Fact]
+        public void ConnectingToAClosedPortReportsAnError()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse(m_Server.Host), 0);
+            listener.Start();
+            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            LuaTable module = Require("LuaNetModule");
+            module.GetLuaFunction("Start").Call(module, "refused", new NetworkChannelLuaHelper(module), m_Server.Host, closedPort);
+            RunUntil(() => Events(module).Length > 0, 0.01f);
+            Scene.Run(2);
+            Assert.Equal(new[] { "error" }, Events(module));
+        }
+
+        [Theory]
+        [InlineData(2, 1, "13000900C802006162020001000A0002001400")]
+        [InlineData(4, 0, "000000190009C8000000026162000000020001000A00020014")]
+        public void LuaProtocolFramesByHeaderLengthByteOrderAndLengthFields(int lengths, int littleEndian, string frame)
+        {
+            Require("LuaNetModule");
+            m_Lua.DoString(string.Format(
+                "local s2c = {{ {{ name = 'c', type = 'char' }}, {{ name = 'str', type = 'string' }}, {{ name = 'm', type = 'map', keyType = 'short', valueType = 'short' }} }}"
+                + " local c2s = {{ s2c[1], s2c[2], {{ name = 'vec', type = 'vector', struct = {{ {{ name = 'k', type = 'short' }}, {{ name = 'v', type = 'short' }} }} }} }}"
+                + " Framing = {{ packetHeaderLength = {0}, commandLength = 2, littleEndian = {1}, stringLength = {0}, mapLength = {0},"
+                + " Protocol = {{ C2S = {{ {{ id = 9, struct = c2s }} }}, S2C = {{ {{ id = 9, struct = s2c }} }} }} }}"
+                + " Packet = {{ c = 200, str = 'ab', vec = {{ {{ k = 1, v = 10 }}, {{ k = 2, v = 20 }} }} }}", lengths, littleEndian));
+            NetworkChannelLuaHelper helper = new NetworkChannelLuaHelper(m_Lua.GetTable("Framing"));
+
+            byte[] bytes = helper.Serialize(new NetworkChannelLuaHelper.LuaPacket(9, m_Lua.GetTable("Packet")));
+            Assert.Equal(frame, Convert.ToHexString(bytes));
+
+            IPacketHeader header = helper.DeserializePacketHeader(new MemoryStream(bytes, 0, lengths, false, true), out object customErrorData);
+            Assert.Equal(bytes.Length - lengths, header.PacketLength);
+            byte[] body = bytes.Skip(lengths).ToArray();
+            NetworkChannelLuaHelper.LuaPacket packet = (NetworkChannelLuaHelper.LuaPacket)helper.DeserializePacket(new MemoryStream(body, 0, body.Length, false, true), out customErrorData);
+            Assert.Equal("{c=200,str=ab,m={1=10,2=20}}", Describe(packet.strustData));
+            Assert.Null(customErrorData);
+
+            // A frame that ends inside the string: its length is checked against what is left.
+            Assert.Throws<InvalidDataException>(() => helper.DeserializePacket(new MemoryStream(body, 0, 2 + 1 + lengths + 1, false, true), out customErrorData));
+        }
+
+        [Fact]
+        public void ByteBufferChannelEchoesLuaPacketsAndDropsUnknownIds()
+        {
+            LuaTable module = Require("ProtobufNetModule");
+            NetworkChannelProtobufLuaHelper helper = new NetworkChannelProtobufLuaHelper(module);
+            module.GetLuaFunction("Start").Call(module, "bytes", helper, m_Server.Host, m_Server.Port);
+            RunUntil(() => Events(module).Contains("message 5") && EngineLog.Contains(("can not Deserialize  Packet, Id = 6 ", LogType.Warning)), 0.01f);
+            Assert.Equal(new byte[] { 0, 1, 255 }, module.GetTable<byte[]>("buffer"));
+
+            RunUntil(() => Events(module).Contains("closed"), 1f);
+            Assert.Equal(new[] { "connected", "message 5", "missed", "missed", "closed" }, Events(module).Where(e => e != "sent"));
+            Assert.Equal(2, Events(module).Count(e => e == "sent"));
+
+            MemoryStream stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, new List<int[]> { new[] { 1, 2 } });
+            Assert.Equal(new[] { 1, 2 }, ((List<int[]>)helper.BytesToObject(stream.ToArray()))[0]);
+            stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, new Hashtable());
+            Assert.Throws<SerializationException>(() => helper.BytesToObject(stream.ToArray()));
+            Assert.Equal(" 0A FF", NetworkChannelProtobufLuaHelper.byteToHexStr(new byte[] { 0x0A, 0xFF }));
+            Assert.Equal(new byte[] { 0x0A, 0xFF }, helper.GetBytesFromByteString("0AFF"));
+        }
+
+        /// <summary>
+        /// Interim until the Lua component lands: a Lua state with the network wraps and GameEntry.NetworkComponent.
+        /// </summary>
+        private LuaTable Require(string module)
+        {
+            if (m_Lua == null)
+            {
+                m_Lua = new LuaState();
+                m_Lua.AddSearchPath(AppContext.BaseDirectory + "Lua");
+                UnityGameFramework_Runtime_NetworkComponentWrap.Register(m_Lua);
+                GameFramework_Network_NetworkManager_NetworkChannelWrap.Register(m_Lua);
+                UnityGameFramework_Runtime_NetworkConnectedEventArgsWrap.Register(m_Lua);
+                GameFramework_Network_NetworkChannelProtobufLuaHelper_LuaPacketWrap.Register(m_Lua);
+                LuaTable gameEntry = m_Lua.NewTable();
+                gameEntry["NetworkComponent"] = GameEntry.GetComponent<NetworkComponent>();
+                m_Lua["GameEntry"] = gameEntry;
+            }
+
+            return m_Lua.Require<LuaTable>(module);
+        }
+
+        /// <summary>
+        /// Runs frames of the given length until the condition holds, giving the server time between frames.
+        /// </summary>
+        private void RunUntil(Func<bool> condition, float frameSeconds)
+        {
+            for (int i = 0; i < 500 && !condition(); i++)
+            {
+                Scene.Run(1, frameSeconds);
+                Thread.Sleep(2);
+            }
+
+            Assert.True(condition());
+        }
+
+        private static string[] Events(LuaTable module)
+        {
+            return module.GetTable<LuaTable>("events").ToDictTable().Select(e => (string)e.Value).ToArray();
+        }
+
+        private static string Describe(object value)
+        {
+            if (value is IDictionary dictionary)
+            {
+                return "{" + string.Join(",", dictionary.Keys.Cast<object>().Select(k => k + "=" + Describe(dictionary[k]))) + "}";
+            }
+
+            return value is byte[] bytes ? Convert.ToHexString(bytes) : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
