@@ -21,13 +21,15 @@ namespace Tests
     public class NetworkTests : SceneTest
     {
         private readonly EchoServer m_Server = new EchoServer(0);
-        private LuaState m_Lua;
+
+        public NetworkTests() : base("Scripts/Network")
+        {
+        }
 
         public override void Dispose()
         {
             base.Dispose();
             m_Server.Dispose();
-            m_Lua?.Dispose();
         }
 
         [Fact]
@@ -66,16 +68,10 @@ namespace Tests
         [InlineData(4, 0, "000000190009C8000000026162000000020001000A00020014")]
         public void LuaProtocolFramesByHeaderLengthByteOrderAndLengthFields(int lengths, int littleEndian, string frame)
         {
-            Require("LuaNetModule");
-            m_Lua.DoString(string.Format(
-                "local s2c = {{ {{ name = 'c', type = 'char' }}, {{ name = 'str', type = 'string' }}, {{ name = 'm', type = 'map', keyType = 'short', valueType = 'short' }} }}"
-                + " local c2s = {{ s2c[1], s2c[2], {{ name = 'vec', type = 'vector', struct = {{ {{ name = 'k', type = 'short' }}, {{ name = 'v', type = 'short' }} }} }} }}"
-                + " Framing = {{ packetHeaderLength = {0}, commandLength = 2, littleEndian = {1}, stringLength = {0}, mapLength = {0},"
-                + " Protocol = {{ C2S = {{ {{ id = 9, struct = c2s }} }}, S2C = {{ {{ id = 9, struct = s2c }} }} }} }}"
-                + " Packet = {{ c = 200, str = 'ab', vec = {{ {{ k = 1, v = 10 }}, {{ k = 2, v = 20 }} }} }}", lengths, littleEndian));
-            NetworkChannelLuaHelper helper = new NetworkChannelLuaHelper(m_Lua.GetTable("Framing"));
+            LuaTable framing = GameEntry.GetComponent<LuaComponent>().Require<LuaFunction>("Framing").Invoke<LuaTable>(lengths, littleEndian);
+            NetworkChannelLuaHelper helper = new NetworkChannelLuaHelper(framing.GetTable<LuaTable>("module"));
 
-            byte[] bytes = helper.Serialize(new NetworkChannelLuaHelper.LuaPacket(9, m_Lua.GetTable("Packet")));
+            byte[] bytes = helper.Serialize(new NetworkChannelLuaHelper.LuaPacket(9, framing.GetTable<LuaTable>("packet")));
             Assert.Equal(frame, Convert.ToHexString(bytes));
 
             IPacketHeader header = helper.DeserializePacketHeader(new MemoryStream(bytes, 0, lengths, false, true), out object customErrorData);
@@ -112,25 +108,9 @@ namespace Tests
             Assert.Equal(new byte[] { 0x0A, 0xFF }, helper.GetBytesFromByteString("0AFF"));
         }
 
-        /// <summary>
-        /// Interim until the Lua component lands: a Lua state with the network wraps and GameEntry.NetworkComponent.
-        /// </summary>
-        private LuaTable Require(string module)
+        private static LuaTable Require(string module)
         {
-            if (m_Lua == null)
-            {
-                m_Lua = new LuaState();
-                m_Lua.AddSearchPath(AppContext.BaseDirectory + "Lua");
-                UnityGameFramework_Runtime_NetworkComponentWrap.Register(m_Lua);
-                GameFramework_Network_NetworkManager_NetworkChannelWrap.Register(m_Lua);
-                UnityGameFramework_Runtime_NetworkConnectedEventArgsWrap.Register(m_Lua);
-                GameFramework_Network_NetworkChannelProtobufLuaHelper_LuaPacketWrap.Register(m_Lua);
-                LuaTable gameEntry = m_Lua.NewTable();
-                gameEntry["NetworkComponent"] = GameEntry.GetComponent<NetworkComponent>();
-                m_Lua["GameEntry"] = gameEntry;
-            }
-
-            return m_Lua.Require<LuaTable>(module);
+            return GameEntry.GetComponent<LuaComponent>().Require<LuaTable>(module);
         }
 
         /// <summary>

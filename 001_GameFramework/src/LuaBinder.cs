@@ -8,6 +8,13 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        GameFramework_Network_NetworkChannelProtobufLuaHelper_LuaPacketWrap.Register(L);
+        GameFramework_Network_NetworkManager_NetworkChannelWrap.Register(L);
+        GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);
+        UnityGameFramework_Runtime_DownloadSuccessEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_NetworkComponentWrap.Register(L);
+        UnityGameFramework_Runtime_NetworkConnectedEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_ResourceComponentWrap.Register(L);
         DelegateFactory.Register();
     }
 }
