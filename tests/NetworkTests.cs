@@ -37,7 +37,7 @@ namespace Tests
         {
             LuaTable module = Require("LuaNetModule");
             module.GetLuaFunction("Start").Call(module, "lua", new NetworkChannelLuaHelper(module), m_Server.Host, m_Server.Port);
-            RunUntil(() => module["message2"] != null && Events(module).Contains("custom error"), 0.01f);
+            RunUntil(() => module["message2"] != null && Events(module).Contains("custom error"), 0f);
 
             Assert.Equal("{i=-5,u=4000000000,f=1.5,s=-300,us=60000,l=-1234567890123,ul=1234567890123,c=200,b=-100,bin=0001FF,str=héllo,arr={1={v=1},2={v=2}},vec={1={v=a},2={v=b},3={v=c}}}", Describe(module["message1"]));
             Assert.Equal("{m={7=seven}}", Describe(module["message2"]));
@@ -51,14 +51,9 @@ namespace Tests
         [Fact]
         public void ConnectingToAClosedPortReportsAnError()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse(m_Server.Host), 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
             LuaTable module = Require("LuaNetModule");
-            module.GetLuaFunction("Start").Call(module, "refused", new NetworkChannelLuaHelper(module), m_Server.Host, closedPort);
-            RunUntil(() => Events(module).Length > 0, 0.01f);
+            module.GetLuaFunction("Start").Call(module, "refused", new NetworkChannelLuaHelper(module), m_Server.Host, ClosedPort());
+            RunUntil(() => Events(module).Length > 0, 0f);
             Scene.Run(2);
             Assert.Equal(new[] { "error" }, Events(module));
         }
@@ -91,7 +86,7 @@ namespace Tests
             LuaTable module = Require("ProtobufNetModule");
             NetworkChannelProtobufLuaHelper helper = new NetworkChannelProtobufLuaHelper(module);
             module.GetLuaFunction("Start").Call(module, "bytes", helper, m_Server.Host, m_Server.Port);
-            RunUntil(() => Events(module).Contains("message 5") && EngineLog.Contains(("can not Deserialize  Packet, Id = 6 ", LogType.Warning)), 0.01f);
+            RunUntil(() => Events(module).Contains("message 5") && EngineLog.Contains(("can not Deserialize  Packet, Id = 6 ", LogType.Warning)), 0f);
             Assert.Equal(new byte[] { 0, 1, 255 }, module.GetTable<byte[]>("buffer"));
 
             RunUntil(() => Events(module).Contains("closed"), 1f);
@@ -106,6 +101,29 @@ namespace Tests
             Assert.Throws<SerializationException>(() => helper.BytesToObject(stream.ToArray()));
             Assert.Equal(" 0A FF", NetworkChannelProtobufLuaHelper.byteToHexStr(new byte[] { 0x0A, 0xFF }));
             Assert.Equal(new byte[] { 0x0A, 0xFF }, helper.GetBytesFromByteString("0AFF"));
+        }
+
+        [Fact]
+        public void LuaDrivesChannelsThroughTheComponentAndChannelWraps()
+        {
+            LuaTable script = Require("ChannelWrap");
+            LuaTable module = Require("LuaNetModule");
+            script.GetLuaFunction("Components").Call(new NetworkChannelLuaHelper(module));
+            script.GetLuaFunction("Connect").Call(new NetworkChannelLuaHelper(module), m_Server.Host, m_Server.Port);
+            LuaFunction update = script.GetLuaFunction("Update");
+            RunUntil(() => { update.Call(0.0); return Log(script).Length >= 3; }, 0f);
+            script.GetLuaFunction("Send").Call();
+            RunUntil(() => { update.Call(0.0); return Log(script).Length >= 17; }, 0f);
+            RunUntil(() => { update.Call(1.0); return Log(script).Length >= 20; }, 0f);
+            script.GetLuaFunction("Reconnect").Call(ClosedPort());
+            RunUntil(() => { update.Call(0.0); return Log(script).Length >= 21; }, 0f);
+            script.GetLuaFunction("Shutdown").Call();
+
+            string[] received = Enumerable.Repeat(new[] { "custom error 3 not found protocol", "handled true" }, 4).SelectMany(pair => pair).ToArray();
+            Assert.Equal(new[] { "2 true a 2 true", "true false 1 false", "connected c nil true 1 true true",
+                "sent 19 nil", "sent 19 table", "sent 6 nil", "sent 6 bytes", "sent 6 nil", "sent 6 slice" }
+                .Concat(received).Concat(new[] { "missed 1", "missed 2", "closed false", "error 1", "shut down false 0.5 4096" }), Log(script));
+            Assert.Equal("{m={8=eight}}", Describe(module["message2"]));
         }
 
         private static LuaTable Require(string module)
@@ -130,6 +148,20 @@ namespace Tests
         private static string[] Events(LuaTable module)
         {
             return module.GetTable<LuaTable>("events").ToDictTable().Select(e => (string)e.Value).ToArray();
+        }
+
+        private static string[] Log(LuaTable script)
+        {
+            return script.GetTable<LuaTable>("log").ToDictTable().Select(e => (string)e.Value).ToArray();
+        }
+
+        private int ClosedPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse(m_Server.Host), 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private static string Describe(object value)
