@@ -31,6 +31,8 @@ namespace Example
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
             Add<NetworkComponent>(root, "Network");
+            Add<DataTableComponent>(root, "Data Table");
+            Add<ConfigComponent>(root, "Config");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             root.SetActive(true);
