@@ -30,6 +30,7 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<NetworkComponent>(root, "Network");
             Add<DataTableComponent>(root, "Data Table");
             Add<ConfigComponent>(root, "Config");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
