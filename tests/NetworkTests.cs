@@ -36,11 +36,11 @@ namespace Tests
         public void LuaProtocolChannelEchoesEveryFieldTypeAndReportsItsEvents()
         {
             LuaTable module = Require("LuaNetModule");
-            module.GetLuaFunction("Start").Call(module, "lua", new NetworkChannelLuaHelper(module), m_Server.Host, m_Server.Port);
+            module.GetLuaFunction("Start").Call(module, "lua", m_Server.Host, m_Server.Port);
             RunUntil(() => module["message2"] != null && Events(module).Contains("custom error"), 0f);
 
-            Assert.Equal("{i=-5,u=4000000000,f=1.5,s=-300,us=60000,l=-1234567890123,ul=1234567890123,c=200,b=-100,bin=0001FF,str=héllo,arr={1={v=1},2={v=2}},vec={1={v=a},2={v=b},3={v=c}}}", Describe(module["message1"]));
-            Assert.Equal("{m={7=seven}}", Describe(module["message2"]));
+            Assert.Equal("{arr={1={v=1},2={v=2}},b=-100,bin=0001FF,c=200,f=1.5,i=-5,l=-1234567890123,s=-300,str=héllo,u=4000000000,ul=1234567890123,us=60000,vec={1={v=a},2={v=b},3={v=c}}}", module["message1"]);
+            Assert.Equal("{m={7=seven}}", module["message2"]);
             Assert.Equal("3 not found protocol", ((UnityGameFramework.Runtime.NetworkCustomErrorEventArgs)module["customError"]).CustomErrorData);
 
             RunUntil(() => Events(module).Contains("closed"), 1f);
@@ -52,7 +52,7 @@ namespace Tests
         public void ConnectingToAClosedPortReportsAnError()
         {
             LuaTable module = Require("LuaNetModule");
-            module.GetLuaFunction("Start").Call(module, "refused", new NetworkChannelLuaHelper(module), m_Server.Host, ClosedPort());
+            module.GetLuaFunction("Start").Call(module, "refused", m_Server.Host, ClosedPort());
             RunUntil(() => Events(module).Length > 0, 0f);
             Scene.Run(2);
             Assert.Equal(new[] { "error" }, Events(module));
@@ -84,8 +84,8 @@ namespace Tests
         public void ByteBufferChannelEchoesLuaPacketsAndDropsUnknownIds()
         {
             LuaTable module = Require("ProtobufNetModule");
-            NetworkChannelProtobufLuaHelper helper = new NetworkChannelProtobufLuaHelper(module);
-            module.GetLuaFunction("Start").Call(module, "bytes", helper, m_Server.Host, m_Server.Port);
+            module.GetLuaFunction("Start").Call(module, "bytes", m_Server.Host, m_Server.Port);
+            NetworkChannelProtobufLuaHelper helper = (NetworkChannelProtobufLuaHelper)module["helper"];
             RunUntil(() => Events(module).Contains("message 5") && EngineLog.Contains(("can not Deserialize  Packet, Id = 6 ", LogType.Warning)), 0f);
             Assert.Equal(new byte[] { 0, 1, 255 }, module.GetTable<byte[]>("buffer"));
 
@@ -108,8 +108,8 @@ namespace Tests
         {
             LuaTable script = Require("ChannelWrap");
             LuaTable module = Require("LuaNetModule");
-            script.GetLuaFunction("Components").Call(new NetworkChannelLuaHelper(module));
-            script.GetLuaFunction("Connect").Call(new NetworkChannelLuaHelper(module), m_Server.Host, m_Server.Port);
+            script.GetLuaFunction("Components").Call();
+            script.GetLuaFunction("Connect").Call(m_Server.Host, m_Server.Port);
             LuaFunction update = script.GetLuaFunction("Update");
             RunUntil(() => { update.Call(0.0); return Log(script).Length >= 3; }, 0f);
             script.GetLuaFunction("Send").Call();
@@ -123,7 +123,7 @@ namespace Tests
             Assert.Equal(new[] { "2 true a 2 true", "true false 1 false", "connected c nil true 1 true true",
                 "sent 19 nil", "sent 19 table", "sent 6 nil", "sent 6 bytes", "sent 6 nil", "sent 6 slice" }
                 .Concat(received).Concat(new[] { "missed 1", "missed 2", "closed false", "error 1", "shut down false 0.5 4096" }), Log(script));
-            Assert.Equal("{m={8=eight}}", Describe(module["message2"]));
+            Assert.Equal("{m={8=eight}}", module["message2"]);
         }
 
         private static LuaTable Require(string module)
@@ -171,7 +171,7 @@ namespace Tests
                 return "{" + string.Join(",", dictionary.Keys.Cast<object>().Select(k => k + "=" + Describe(dictionary[k]))) + "}";
             }
 
-            return value is byte[] bytes ? Convert.ToHexString(bytes) : Convert.ToString(value, CultureInfo.InvariantCulture);
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
     }
 }

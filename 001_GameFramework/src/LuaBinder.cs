@@ -11,6 +11,8 @@ public static class LuaBinder
         UnityGameFramework_Runtime_DataTableComponentWrap.Register(L);
         UnityGameFramework_Runtime_ConfigComponentWrap.Register(L);
         UnityGameFramework_Runtime_CaptureCompleteEventArgsWrap.Register(L);
+        GameFramework_Network_NetworkChannelLuaHelperWrap.Register(L);
+        GameFramework_Network_NetworkChannelProtobufLuaHelperWrap.Register(L);
         GameFramework_Network_NetworkChannelProtobufLuaHelper_LuaPacketWrap.Register(L);
         GameFramework_Network_NetworkManager_NetworkChannelWrap.Register(L);
         GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);

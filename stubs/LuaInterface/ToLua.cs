@@ -5,6 +5,7 @@
 // a userdata with the metatable of its (nearest registered) type. The Check* helpers throw on a bad value;
 // the calling wrap turns the exception into a Lua error.
 using System;
+using System.Collections;
 using System.Globalization;
 using System.Text;
 using UnityEngine;
@@ -276,6 +277,16 @@ namespace LuaInterface
                 {
                     PushVar(l, e);
                     l.RawSetInteger(-2, ++i);
+                }
+            }
+            else if (o is IDictionary)
+            {
+                l.CreateTable(0, ((IDictionary)o).Count);
+                foreach (DictionaryEntry e in (IDictionary)o)
+                {
+                    PushVar(l, e.Key);
+                    PushVar(l, e.Value);
+                    l.RawSet(-3);
                 }
             }
             else if (o is UnityEngine.Object && (UnityEngine.Object)o == null)

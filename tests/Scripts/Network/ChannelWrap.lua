@@ -1,6 +1,7 @@
 -- Drives network channels from Lua through the NetworkComponent and NetworkChannel wraps, recording what
 -- the component and the channel's callbacks report in `log`.
 local NetworkChannel = GameFramework.Network.NetworkManager.NetworkChannel
+local NetworkChannelLuaHelper = GameFramework.Network.NetworkChannelLuaHelper
 local M = { log = {} }
 
 local function record(...)
@@ -11,7 +12,8 @@ local function record(...)
     table.insert(M.log, table.concat(words, " "))
 end
 
-function M.Components(helper)
+function M.Components()
+    local helper = NetworkChannelLuaHelper.New(require("LuaNetModule"))
     local network = GameEntry.NetworkComponent
     network:CreateNetworkChannel("a", helper)
     local tableHelper = { PacketHeaderLength = 4, Initialize = function(self, channel) self.channel = channel end, Shutdown = function(self) end }
@@ -20,8 +22,8 @@ function M.Components(helper)
     record(network:DestroyNetworkChannel("a"), network:DestroyNetworkChannel("a"), network.NetworkChannelCount, (pcall(network.CreateNetworkChannel, network, "b", helper)))
 end
 
-function M.Connect(helper, host, port)
-    local channel = NetworkChannel.New("c", helper)
+function M.Connect(host, port)
+    local channel = NetworkChannel.New("c", NetworkChannelLuaHelper.New(require("LuaNetModule")))
     channel.NetworkChannelConnected = function(c, userData)
         record("connected", c.Name, userData, c.Connected, c.NetworkType, c.RemotePort == port, c.LocalPort > 0)
         M.address = c.RemoteIPAddress

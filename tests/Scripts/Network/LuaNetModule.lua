@@ -25,8 +25,26 @@ local M = {
     },
 }
 
-function M:Start(name, helper, host, port)
-    self.channel = GameEntry.NetworkComponent:CreateNetworkChannel(name, helper)
+-- The decoded data as text: keys sorted, the binary field in hex.
+local function describe(value)
+    if type(value) ~= "table" then
+        return tostring(value)
+    end
+    local keys = {}
+    for key in pairs(value) do
+        keys[#keys + 1] = key
+    end
+    table.sort(keys, function(a, b) return tostring(a) < tostring(b) end)
+    local parts = {}
+    for i, key in ipairs(keys) do
+        local text = key == "bin" and (value[key]:gsub(".", function(c) return string.format("%02X", c:byte()) end)) or describe(value[key])
+        parts[i] = tostring(key) .. "=" .. text
+    end
+    return "{" .. table.concat(parts, ",") .. "}"
+end
+
+function M:Start(name, host, port)
+    self.channel = GameEntry.NetworkComponent:CreateNetworkChannel(name, GameFramework.Network.NetworkChannelLuaHelper.New(self))
     self.channel:Connect(host, port)
 end
 
@@ -42,7 +60,7 @@ function M:OnNetworkConnected(e)
 end
 
 function M:OnMessage(id, data)
-    self["message" .. id] = data
+    self["message" .. id] = describe(data)
 end
 
 function M:SendHeartBeat()

@@ -7,8 +7,9 @@ local M = {
     Protocol = { C2S = { { Id = 5 }, { Id = 6 } }, S2C = { { Id = 5 } } },
 }
 
-function M:Start(name, helper, host, port)
-    self.channel = GameEntry.NetworkComponent:CreateNetworkChannel(name, helper)
+function M:Start(name, host, port)
+    self.helper = GameFramework.Network.NetworkChannelProtobufLuaHelper.New(self)
+    self.channel = GameEntry.NetworkComponent:CreateNetworkChannel(name, self.helper)
     self.channel:Connect(host, port)
 end
 

@@ -1,0 +1,31 @@
+using System;
+using LuaInterface;
+
+public class GameFramework_Network_NetworkChannelProtobufLuaHelperWrap {
+	public static void Register(LuaState L) {
+		L.BeginClass(typeof(GameFramework.Network.NetworkChannelProtobufLuaHelper), typeof(System.Object));
+		L.RegFunction("New", _CreateGameFramework_Network_NetworkChannelProtobufLuaHelper);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int _CreateGameFramework_Network_NetworkChannelProtobufLuaHelper(IntPtr L) {
+		try {
+			int count = LuaDLL.lua_gettop(L);
+
+			if (count == 1) {
+				LuaTable arg0 = ToLua.CheckLuaTable(L, 1);
+				GameFramework.Network.NetworkChannelProtobufLuaHelper obj = new GameFramework.Network.NetworkChannelProtobufLuaHelper(arg0);
+				ToLua.PushObject(L, obj);
+				return 1;
+			}
+			else {
+				return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: GameFramework.Network.NetworkChannelProtobufLuaHelper.New");
+			}
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+}
