@@ -31,10 +31,14 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<NetworkComponent>(root, "Network");
+            Add<DataTableComponent>(root, "Data Table");
+            Add<ConfigComponent>(root, "Config");
             Add<EntityComponent>(root, "Entity");
             Add<SoundComponent>(root, "Sound", ("m_AudioMixer", new AudioMixer { name = "Master" }));
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
+            Add<SDKComponent>(root, "SDK");
             root.SetActive(true);
             return new GameScene(root);
         }

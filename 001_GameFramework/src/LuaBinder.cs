@@ -8,6 +8,18 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        UnityGameFramework_Runtime_DataTableComponentWrap.Register(L);
+        UnityGameFramework_Runtime_ConfigComponentWrap.Register(L);
+        UnityGameFramework_Runtime_CaptureCompleteEventArgsWrap.Register(L);
+        GameFramework_Network_NetworkChannelLuaHelperWrap.Register(L);
+        GameFramework_Network_NetworkChannelProtobufLuaHelperWrap.Register(L);
+        GameFramework_Network_NetworkChannelProtobufLuaHelper_LuaPacketWrap.Register(L);
+        GameFramework_Network_NetworkManager_NetworkChannelWrap.Register(L);
+        GameFramework_Resource_LoadAssetCallbacksWrap.Register(L);
+        UnityGameFramework_Runtime_DownloadSuccessEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_NetworkComponentWrap.Register(L);
+        UnityGameFramework_Runtime_NetworkConnectedEventArgsWrap.Register(L);
+        UnityGameFramework_Runtime_ResourceComponentWrap.Register(L);
         UnityGameFramework_Runtime_EntityComponentWrap.Register(L);
         UnityGameFramework_Runtime_EntityLogicWrap.Register(L);
         UnityGameFramework_Runtime_SoundComponentWrap.Register(L);
