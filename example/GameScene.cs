@@ -36,6 +36,7 @@ namespace Example
             Add<ConfigComponent>(root, "Config");
             Add<EntityComponent>(root, "Entity");
             Add<SoundComponent>(root, "Sound", ("m_AudioMixer", new AudioMixer { name = "Master" }));
+            Add<SceneComponent>(root, "Scene");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
             Add<SDKComponent>(root, "SDK");

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using GameFramework;
 using GameFramework.Sound;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityGameFramework.Runtime;
 using Xunit;
 
@@ -83,6 +85,22 @@ namespace Tests
             Assert.Equal(0.25f, voice.volume);
             Scene.Run(1);
             Assert.Equal("groups true true false 2 true;ids 1 2 true 1 false;stop true;again false false Can not find sound '1'.;", main.GetStringField("log"));
+        }
+
+        [Fact]
+        public void LuaLoadsAndUnloadsScenes()
+        {
+            Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            LuaTable main = Main;
+            main["scenario"] = "scenes";
+            RunTo(main, "loaded");
+            Assert.Equal(new[] { "Game", "Main", "Battle" }, Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name));
+            RunTo(main, "unloaded");
+            Assert.Equal(1, SceneManager.sceneCount);
+            Assert.Same(camera, main["camera"]);
+            Assert.Equal("loading true 2 false false Scene asset 'Assets/Scenes/Main.unity' is being loaded.;"
+                + "loaded Assets/Scenes/Main.unity 2 false false Scene asset 'Assets/Scenes/Main.unity' is already loaded.;"
+                + "unloading true 2 true;unloaded 0 Main;", main.GetStringField("log"));
         }
 
         [Fact]

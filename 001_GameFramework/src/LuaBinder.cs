@@ -23,6 +23,7 @@ public static class LuaBinder
         UnityGameFramework_Runtime_EntityComponentWrap.Register(L);
         UnityGameFramework_Runtime_EntityLogicWrap.Register(L);
         UnityGameFramework_Runtime_SoundComponentWrap.Register(L);
+        UnityGameFramework_Runtime_SceneComponentWrap.Register(L);
         DelegateFactory.Register();
     }
 }

@@ -43,7 +43,7 @@ namespace UnityEngine
         }
     }
 
-    public class AsyncOperation
+    public partial class AsyncOperation
     {
         public bool isDone { get; internal set; }
 

@@ -16,6 +16,7 @@ namespace UnityEngine
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
+            AsyncOperation.Step();
             foreach (Behaviour behaviour in s_Behaviours.ToArray())
             {
                 if (!behaviour.m_Started && behaviour.m_IsEnabledInLoop)

@@ -42,7 +42,7 @@ namespace UnityEngine.SceneManagement
         }
     }
 
-    public static class SceneManager
+    public static partial class SceneManager
     {
         internal sealed class LoadedScene
         {

@@ -90,6 +90,24 @@ function Main.sounds()
     record("again", sounds:StopSound(music), pcall(sounds.PauseSound, sounds, music))
 end
 
+function Main.scenes()
+    local scenes = GameEntry.SceneComponent
+    local main, battle = "Assets/Scenes/Main.unity", "Assets/Scenes/Battle.unity"
+    Main.camera = scenes.MainCamera
+    scenes:LoadScene(main)
+    scenes:LoadScene(battle, "data")
+    record("loading", scenes:SceneIsLoading(main), #scenes:GetLoadingSceneAssetNames(), scenes:SceneIsLoaded(main), pcall(scenes.UnloadScene, scenes, main))
+    waitFor(function() return scenes:SceneIsLoaded(battle) end)
+    record("loaded", scenes:GetLoadedSceneAssetNames()[1], #scenes:GetLoadedSceneAssetNames(), scenes:SceneIsLoading(main), pcall(scenes.LoadScene, scenes, main))
+    step("loaded")
+    scenes:UnloadScene(main)
+    scenes:UnloadScene(battle, "data")
+    record("unloading", scenes:SceneIsUnloading(main), #scenes:GetUnloadingSceneAssetNames(), scenes:SceneIsLoaded(main))
+    waitFor(function() return not scenes:SceneIsUnloading(battle) end)
+    record("unloaded", #scenes:GetLoadedSceneAssetNames(), UnityGameFramework.Runtime.SceneComponent.GetSceneName(main))
+    step("unloaded")
+end
+
 -- Reads and renames an entity logic through its binding.
 function Main.DescribeLogic(logic, entity)
     local before = logic.Name
