@@ -27,21 +27,33 @@ namespace Tests
             }
 
             Scene.Run(3);
-            return System.Array.ConvertAll(ids, entities.GetEntity);
+            return Array.ConvertAll(ids, entities.GetEntity);
         }
 
-        private LuaTable Play(string scenario, int frames = 10)
+        /// <summary>
+        /// Runs frames until the Lua scenario (Main.scenario, started on the first frame) marks the given step.
+        /// </summary>
+        private LuaTable RunTo(string step, string scenario = null)
         {
             LuaTable main = Main;
-            main["scenario"] = scenario;
-            Scene.Run(frames);
+            if (scenario != null)
+            {
+                main["scenario"] = scenario;
+            }
+
+            for (int i = 0; i < 100 && main.GetStringField("step") != step; i++)
+            {
+                Scene.Run(1);
+            }
+
+            Assert.Equal(step, main.GetStringField("step"));
             return main;
         }
 
         [Fact]
         public void LuaShowsAttachesHidesAndReusesEntities()
         {
-            LuaTable main = Play("entities");
+            LuaTable main = RunTo("reused", "entities");
             Assert.Equal("group true false true 1;loading true 2 false;shown 2 2 true false;attached true true;detached nil 0;hidden false false;reused true false;"
                 + "taken false Entity id '3' is already exist.;", main.GetStringField("log"));
 
@@ -53,33 +65,21 @@ namespace Tests
             Assert.Equal("Entity Group - Heroes", third.transform.parent.name);
         }
 
-        private void RunTo(LuaTable main, string step)
-        {
-            for (int i = 0; i < 100 && main.GetStringField("step") != step; i++)
-            {
-                Scene.Run(1);
-            }
-
-            Assert.Equal(step, main.GetStringField("step"));
-        }
-
         [Fact]
         public void LuaPlaysPausesResumesStopsAndMutesSounds()
         {
-            LuaTable main = Main;
-            main["scenario"] = "sounds";
-            RunTo(main, "playing");
+            LuaTable main = RunTo("playing", "sounds");
             AudioSource music = GameObject.Find("Sound Agent Helper - Music - 0").GetComponent<AudioSource>();
             AudioSource voice = GameObject.Find("Sound Agent Helper - Voice - 0").GetComponent<AudioSource>();
             Assert.True(music.isPlaying && voice.isPlaying);
             Assert.Equal(("Tone", "Sound 2", 0.5f), (music.clip.name, voice.clip.name, voice.volume));
             Assert.Equal("Master", ((UnityEngine.Object)main["mixer"]).name);
-            RunTo(main, "paused");
+            RunTo("paused");
             Assert.False(music.isPlaying);
             Assert.Equal("Tone", music.clip.name);
-            RunTo(main, "resumed");
+            RunTo("resumed");
             Assert.True(music.isPlaying);
-            RunTo(main, "stopped");
+            RunTo("stopped");
             Assert.Null(music.clip);
             Assert.True(voice.mute);
             Assert.Equal(0.25f, voice.volume);
@@ -91,11 +91,9 @@ namespace Tests
         public void LuaLoadsAndUnloadsScenes()
         {
             Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-            LuaTable main = Main;
-            main["scenario"] = "scenes";
-            RunTo(main, "loaded");
+            LuaTable main = RunTo("loaded", "scenes");
             Assert.Equal(new[] { "Game", "Main", "Battle" }, Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name));
-            RunTo(main, "unloaded");
+            RunTo("unloaded");
             Assert.Equal(1, SceneManager.sceneCount);
             Assert.Same(camera, main["camera"]);
             Assert.Equal("loading true 2 false false Scene asset 'Assets/Scenes/Main.unity' is being loaded.;"

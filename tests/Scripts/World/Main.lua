@@ -1,5 +1,6 @@
 -- Entrance procedure for the world tests: each frame OnUpdate resumes the scenario the test names in
--- Main.scenario, which works through the components in GameEntry and records what it sees in Main.log.
+-- Main.scenario (none: nothing), which works through the components in GameEntry and records what it
+-- sees in Main.log.
 local Main = { log = "" }
 Main.__index = Main
 
@@ -34,7 +35,7 @@ function Main.New(adapter)
 end
 
 function Main:OnEnter(owner)
-    self.run = coroutine.create(Main[Main.scenario])
+    self.run = coroutine.create(Main[Main.scenario] or function() end)
 end
 
 function Main:OnUpdate(owner, elapseSeconds, realElapseSeconds)
@@ -69,6 +70,7 @@ function Main.entities()
     Main.third = entities:GetEntity(3)
     record("reused", Main.third == Main.second, entities:IsLoadingEntity(3))
     record("taken", pcall(entities.ShowEntity, entities, 3, logic, hero, "Heroes"))
+    step("reused")
 end
 
 function Main.sounds()

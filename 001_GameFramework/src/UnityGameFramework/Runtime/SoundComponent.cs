@@ -501,7 +501,8 @@ namespace UnityGameFramework.Runtime
 
         private int InternalPlaySound(string soundAssetName, string soundGroupName, PlaySoundParams playSoundParams, Entity bindingEntity, Vector3? worldPosition, object userData)
         {
-            PlaySoundInfo playSoundInfo = new PlaySoundInfo(++m_Serial, GetSoundGroupOrThrow(soundGroupName), playSoundParams ?? new PlaySoundParams(), bindingEntity, worldPosition, userData);
+            SoundGroup soundGroup = GetSoundGroupOrThrow(soundGroupName);
+            PlaySoundInfo playSoundInfo = new PlaySoundInfo(++m_Serial, soundGroup, playSoundParams ?? new PlaySoundParams(), bindingEntity, worldPosition, userData);
             m_SoundsBeingLoaded.Add(playSoundInfo.SerialId);
             m_ResourceComponent.LoadAsset(soundAssetName, m_LoadAssetCallbacks, playSoundInfo);
             return playSoundInfo.SerialId;
@@ -509,7 +510,8 @@ namespace UnityGameFramework.Runtime
 
         private int InternalPlaySoundByByte(byte[] bytes, string soundGroupName, PlaySoundParams playSoundParams, Entity bindingEntity, Vector3? worldPosition, object userData)
         {
-            PlaySoundInfo playSoundInfo = new PlaySoundInfo(++m_Serial, GetSoundGroupOrThrow(soundGroupName), playSoundParams ?? new PlaySoundParams(), bindingEntity, worldPosition, userData);
+            SoundGroup soundGroup = GetSoundGroupOrThrow(soundGroupName);
+            PlaySoundInfo playSoundInfo = new PlaySoundInfo(++m_Serial, soundGroup, playSoundParams ?? new PlaySoundParams(), bindingEntity, worldPosition, userData);
             AudioClip audioClip = (AudioClip)AssetLoader.Load(string.Format("Sound {0}.wav", playSoundInfo.SerialId), bytes);
             Play(playSoundInfo, audioClip, null);
             return playSoundInfo.SerialId;
