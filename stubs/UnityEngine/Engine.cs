@@ -16,6 +16,7 @@ namespace UnityEngine
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
+            AsyncOperation.Step();
             foreach (Behaviour behaviour in s_Behaviours.ToArray())
             {
                 if (!behaviour.m_Started && behaviour.m_IsEnabledInLoop)
@@ -149,6 +150,8 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
 
         public static string persistentDataPath { get; set; } = System.IO.Path.GetTempPath();
+
+        public static string temporaryCachePath { get; set; } = System.IO.Path.GetTempPath();
 
         public static string streamingAssetsPath { get; set; } = System.IO.Path.GetTempPath();
 
