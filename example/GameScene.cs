@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Audio;
 using UnityGameFramework.Runtime;
 
 namespace Example
@@ -30,12 +31,18 @@ namespace Example
             Add<BaseComponent>(root, "Base");
             Add<EventComponent>(root, "Event");
             Add<ResourceComponent>(root, "Resource");
+            Add<UnityGameFramework.Custom.LoopItemComponent>(root, "LoopItem");
+            Add<NetworkComponent>(root, "Network");
             Add<DataTableComponent>(root, "Data Table");
             Add<ConfigComponent>(root, "Config");
             Add<LocalizationComponent>(root, "Localization");
-            Add<UIComponent>(root, "UI");
+            Add<UIComponent>(root, "User Interface");
+            Add<EntityComponent>(root, "Entity");
+            Add<SoundComponent>(root, "Sound", ("m_AudioMixer", new AudioMixer { name = "Master" }));
+            Add<SceneComponent>(root, "Scene");
             Add<LuaComponent>(root, "Lua", ("m_ScriptFolder", scriptFolder));
             Add<ProcedureComponent>(root, "Procedure", ("m_AvailableProcedureNames", new[] { "Main" }), ("m_EntranceProcedureName", "Main"));
+            Add<SDKComponent>(root, "SDK");
             root.SetActive(true);
             return new GameScene(root);
         }

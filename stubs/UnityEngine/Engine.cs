@@ -16,6 +16,7 @@ namespace UnityEngine
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
+            AsyncOperation.Step();
             foreach (Behaviour behaviour in s_Behaviours.ToArray())
             {
                 if (!behaviour.m_Started && behaviour.m_IsEnabledInLoop)
@@ -36,6 +37,7 @@ namespace UnityEngine
                 }
             }
 
+            UI.Graphic.RebuildDirty();
             foreach ((Object obj, float at) in s_ToDestroy.ToArray())
             {
                 if (at <= Time.time)

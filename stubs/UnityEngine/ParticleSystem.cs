@@ -1,10 +1,10 @@
-// Stand-in for the Unity engine's particle systems: a system holds its live particles (read and written
-// with GetParticles / SetParticles) and its main module settings; nothing is simulated or drawn.
+// Stand-in for the Unity engine's particle systems: they hold their settings and draw nothing; a system
+// holds its live particles (read and written with GetParticles / SetParticles), nothing is simulated.
 using System;
 
 namespace UnityEngine
 {
-    public sealed class ParticleSystem : Component
+    public sealed partial class ParticleSystem : Component
     {
         private Particle[] m_Particles = new Particle[0];
         private int m_MaxParticles = 1000;
@@ -58,5 +58,9 @@ namespace UnityEngine
             m_Particles = new Particle[Math.Min(Math.Min(size, particles.Length), m_MaxParticles)];
             Array.Copy(particles, m_Particles, m_Particles.Length);
         }
+    }
+
+    public sealed partial class ParticleSystemRenderer : Renderer
+    {
     }
 }

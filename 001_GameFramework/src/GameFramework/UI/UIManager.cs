@@ -24,6 +24,7 @@ namespace GameFramework.UI
         private float m_InstanceAutoReleaseInterval = 60f;
         private int m_InstanceCapacity = 16;
         private float m_InstanceExpireTime = 60f;
+        private float m_Time;
         private float m_AutoReleaseTime;
         private EventHandler<CloseUIFormCompleteEventArgs> m_CloseUIFormCompleteEventHandler;
 
@@ -101,6 +102,7 @@ namespace GameFramework.UI
 
         internal override void Update(float elapseSeconds, float realElapseSeconds)
         {
+            m_Time += realElapseSeconds;
             m_AutoReleaseTime += realElapseSeconds;
             if (m_AutoReleaseTime >= m_InstanceAutoReleaseInterval)
             {
@@ -311,7 +313,7 @@ namespace GameFramework.UI
             if (uiFormInstanceObject != null)
             {
                 uiFormInstanceObject.InUse = false;
-                uiFormInstanceObject.LastUseTime = DateTime.UtcNow;
+                uiFormInstanceObject.LastUseTime = m_Time;
             }
         }
 
@@ -400,7 +402,7 @@ namespace GameFramework.UI
             candidates.Sort((a, b) => a.Priority != b.Priority ? a.Priority.CompareTo(b.Priority) : a.LastUseTime.CompareTo(b.LastUseTime));
             foreach (UIFormInstanceObject instanceObject in candidates)
             {
-                if (m_InstanceObjects.Count > m_InstanceCapacity || (DateTime.UtcNow - instanceObject.LastUseTime).TotalSeconds >= m_InstanceExpireTime)
+                if (m_InstanceObjects.Count > m_InstanceCapacity || m_Time - instanceObject.LastUseTime >= m_InstanceExpireTime)
                 {
                     m_InstanceObjects.Remove(instanceObject);
                     m_UIFormHelper.ReleaseUIForm(instanceObject.Asset, instanceObject.Target);
@@ -460,7 +462,7 @@ namespace GameFramework.UI
 
             public int Priority { get; set; }
 
-            public DateTime LastUseTime { get; set; }
+            public float LastUseTime { get; set; }
         }
 
         /// <summary>
