@@ -65,6 +65,7 @@ namespace Tests
             main.Call("InitConfig", "");
             Scene.Run(3);
             main.Call("ReadConfig", "");
+            Assert.Equal("Default title", GameEntry.GetComponent<LocalizationComponent>().GetString("Config.Title"));
             Engine.SetSerializedField(GameEntry.GetComponent<ConfigComponent>(), "m_BuildInfoAssetName", "Assets/DataTables/Hero.txt");
             main.Call("InitConfig", "");
             Scene.Run(3);

@@ -42,6 +42,7 @@ end
 function Main.InitConfig()
     local config = GameEntry.ConfigComponent
     config:InitBuildInfo()
+    config:InitDefaultDictionary()
     record("config", config:GetLaunchWebUrl(), config:IsResolve())
 end
 

@@ -92,7 +92,7 @@ namespace UnityGameFramework.Runtime
         }
 
         /// <summary>
-        /// 初始化默认字典：通过资源组件加载默认字典配置文本，失败时写入日志。
+        /// 初始化默认字典：通过资源组件加载默认字典配置文本并交给本地化组件，失败时写入日志。
         /// </summary>
         public void InitDefaultDictionary()
         {
@@ -135,7 +135,7 @@ namespace UnityGameFramework.Runtime
 
         private void OnLoadDefaultDictionarySuccess(string assetName, object asset, float duration, object userData)
         {
-            // The text goes to the localization component once that component is in the build.
+            GameEntry.GetComponent<LocalizationComponent>().ParseDictionary(((TextAsset)asset).text);
             GameEntry.GetComponent<ResourceComponent>().UnloadAsset(asset);
         }
 

@@ -43,9 +43,13 @@ namespace UnityGameFramework.Runtime
             return m_Dictionary.TryGetValue(key, out string value) ? value : string.Format("<NoKey>{0}", key);
         }
 
-        private void LoadDictionarySuccessCallback(string dictionaryAssetName, object dictionaryAsset, float duration, object userData)
+        /// <summary>
+        /// 解析字典：each "key=value" line adds or replaces an entry.
+        /// </summary>
+        /// <param name="dictionaryString">要解析的字典字符串。</param>
+        public void ParseDictionary(string dictionaryString)
         {
-            foreach (string line in ((TextAsset)dictionaryAsset).text.Split('\n'))
+            foreach (string line in dictionaryString.Split('\n'))
             {
                 int index = line.IndexOf('=');
                 if (index > 0)
@@ -53,7 +57,11 @@ namespace UnityGameFramework.Runtime
                     m_Dictionary[line.Substring(0, index).Trim()] = line.Substring(index + 1).Trim();
                 }
             }
+        }
 
+        private void LoadDictionarySuccessCallback(string dictionaryAssetName, object dictionaryAsset, float duration, object userData)
+        {
+            ParseDictionary(((TextAsset)dictionaryAsset).text);
             m_ResourceComponent.UnloadAsset(dictionaryAsset);
         }
 
