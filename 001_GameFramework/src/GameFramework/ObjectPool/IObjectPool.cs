@@ -61,5 +61,25 @@ namespace GameFramework.ObjectPool
         /// </summary>
         /// <param name="target">要回收的对象的目标。</param>
         void Unspawn(object target);
+
+        /// <summary>
+        /// 设置对象是否被加锁。
+        /// </summary>
+        /// <param name="target">要设置被加锁的对象的目标。</param>
+        /// <param name="locked">是否被加锁。</param>
+        void SetLocked(object target, bool locked);
+
+        /// <summary>
+        /// 设置对象的优先级。
+        /// </summary>
+        /// <param name="target">要设置优先级的对象的目标。</param>
+        /// <param name="priority">优先级。</param>
+        void SetPriority(object target, int priority);
+
+        /// <summary>
+        /// 释放对象池中的可释放对象：unused, unlocked objects, the expired ones first, then the lowest priority
+        /// and longest unused while the pool holds more than its capacity.
+        /// </summary>
+        void Release();
     }
 }

@@ -51,6 +51,24 @@ namespace GameFramework.ObjectPool
         }
 
         /// <summary>
+        /// 获取或设置对象是否被加锁；加锁的对象不会被释放。
+        /// </summary>
+        internal bool Locked
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 获取或设置对象的优先级；优先级低的对象先被释放。
+        /// </summary>
+        internal int Priority
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
         /// 获取或设置对象上次使用时间，对象池时钟的秒数。
         /// </summary>
         internal float LastUseTime

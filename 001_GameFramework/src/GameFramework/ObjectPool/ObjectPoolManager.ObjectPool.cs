@@ -89,17 +89,19 @@ namespace GameFramework.ObjectPool
 
             public void Unspawn(object target)
             {
-                foreach (T obj in m_Objects)
-                {
-                    if (obj.Target == target)
-                    {
-                        obj.IsInUse = false;
-                        obj.LastUseTime = m_Time;
-                        return;
-                    }
-                }
+                T obj = GetObject(target);
+                obj.IsInUse = false;
+                obj.LastUseTime = m_Time;
+            }
 
-                throw new GameFrameworkException(string.Format("Can not find target in object pool '{0}'.", m_Name));
+            public void SetLocked(object target, bool locked)
+            {
+                GetObject(target).Locked = locked;
+            }
+
+            public void SetPriority(object target, int priority)
+            {
+                GetObject(target).Priority = priority;
             }
 
             internal override void Update(float elapseSeconds, float realElapseSeconds)
@@ -125,16 +127,17 @@ namespace GameFramework.ObjectPool
                 m_Objects.Clear();
             }
 
-            /// <summary>
-            /// 释放对象池中的可释放对象：unused objects, least recently used first, while the pool holds more
-            /// than its capacity or the object has expired.
-            /// </summary>
-            private void Release()
+            public void Release()
             {
-                int toReleaseCount = m_Objects.Count - m_Capacity;
                 float expireTime = m_Time - m_ExpireTime;
-                List<T> candidates = m_Objects.FindAll(obj => !obj.IsInUse);
-                candidates.Sort((a, b) => a.LastUseTime.CompareTo(b.LastUseTime));
+                int toReleaseCount = m_Objects.Count - m_Capacity;
+                List<T> candidates = m_Objects.FindAll(obj => !obj.IsInUse && !obj.Locked);
+                candidates.Sort((a, b) =>
+                {
+                    int order = (a.LastUseTime > expireTime).CompareTo(b.LastUseTime > expireTime);
+                    order = order != 0 ? order : a.Priority.CompareTo(b.Priority);
+                    return order != 0 ? order : a.LastUseTime.CompareTo(b.LastUseTime);
+                });
                 foreach (T obj in candidates)
                 {
                     if (toReleaseCount <= 0 && obj.LastUseTime > expireTime)
@@ -146,6 +149,17 @@ namespace GameFramework.ObjectPool
                     obj.Release(false);
                     toReleaseCount--;
                 }
+            }
+
+            private T GetObject(object target)
+            {
+                T obj = m_Objects.Find(o => o.Target == target);
+                if (obj == null)
+                {
+                    throw new GameFrameworkException(string.Format("Can not find target in object pool '{0}'.", m_Name));
+                }
+
+                return obj;
             }
         }
     }

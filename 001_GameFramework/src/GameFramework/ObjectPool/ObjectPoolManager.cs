@@ -4,8 +4,8 @@ namespace GameFramework.ObjectPool
 {
     /// <summary>
     /// 对象池管理器。Its pools count time from their updates: an unused object expires ExpireTime seconds
-    /// after its last use, and every AutoReleaseInterval seconds a pool releases its expired objects and,
-    /// while it holds more than its capacity, its least recently used unused ones.
+    /// after its last use, and every AutoReleaseInterval seconds a pool releases its unused, unlocked objects:
+    /// the expired ones, then the lowest priority and least recently used while it holds more than its capacity.
     /// </summary>
     internal sealed partial class ObjectPoolManager : GameFrameworkModule, IObjectPoolManager
     {

@@ -1,3 +1,4 @@
+using GameFramework.ObjectPool;
 using GameFramework.Resource;
 using System;
 
@@ -62,6 +63,12 @@ namespace GameFramework.UI
         /// </summary>
         /// <param name="resourceManager">资源管理器。</param>
         void SetResourceManager(IResourceManager resourceManager);
+
+        /// <summary>
+        /// 设置对象池管理器。
+        /// </summary>
+        /// <param name="objectPoolManager">对象池管理器。</param>
+        void SetObjectPoolManager(IObjectPoolManager objectPoolManager);
 
         /// <summary>
         /// 设置界面辅助器。

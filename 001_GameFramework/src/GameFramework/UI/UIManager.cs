@@ -1,3 +1,4 @@
+using GameFramework.ObjectPool;
 using GameFramework.Resource;
 using System;
 using System.Collections.Generic;
@@ -7,25 +8,19 @@ namespace GameFramework.UI
 {
     /// <summary>
     /// 界面管理器。A form's asset is loaded through the resource manager and instantiated by the UI form helper
-    /// into its group. The instance of a closed form is kept and reused by the next form of the same asset;
-    /// unused instances are released when they expire or exceed the capacity, lowest priority and oldest
-    /// first, unless locked.
+    /// into its group. The instance of a closed form stays in the manager's object pool and is reused by the
+    /// next form of the same asset until the pool releases it.
     /// </summary>
     internal sealed partial class UIManager : GameFrameworkModule, IUIManager
     {
         private readonly Dictionary<string, UIGroup> m_UIGroups = new Dictionary<string, UIGroup>();
         private readonly Dictionary<int, string> m_UIFormsBeingLoaded = new Dictionary<int, string>();
         private readonly HashSet<int> m_UIFormsToReleaseOnLoad = new HashSet<int>();
-        private readonly List<UIFormInstanceObject> m_InstanceObjects = new List<UIFormInstanceObject>();
         private readonly LoadAssetCallbacks m_LoadAssetCallbacks;
         private IResourceManager m_ResourceManager;
+        private IObjectPool<UIFormInstanceObject> m_InstancePool;
         private IUIFormHelper m_UIFormHelper;
         private int m_Serial;
-        private float m_InstanceAutoReleaseInterval = 60f;
-        private int m_InstanceCapacity = 16;
-        private float m_InstanceExpireTime = 60f;
-        private float m_Time;
-        private float m_AutoReleaseTime;
         private EventHandler<CloseUIFormCompleteEventArgs> m_CloseUIFormCompleteEventHandler;
 
         /// <summary>
@@ -48,11 +43,11 @@ namespace GameFramework.UI
         {
             get
             {
-                return m_InstanceAutoReleaseInterval;
+                return m_InstancePool.AutoReleaseInterval;
             }
             set
             {
-                m_InstanceAutoReleaseInterval = value;
+                m_InstancePool.AutoReleaseInterval = value;
             }
         }
 
@@ -60,12 +55,11 @@ namespace GameFramework.UI
         {
             get
             {
-                return m_InstanceCapacity;
+                return m_InstancePool.Capacity;
             }
             set
             {
-                m_InstanceCapacity = value;
-                ReleaseInstances();
+                m_InstancePool.Capacity = value;
             }
         }
 
@@ -73,19 +67,24 @@ namespace GameFramework.UI
         {
             get
             {
-                return m_InstanceExpireTime;
+                return m_InstancePool.ExpireTime;
             }
             set
             {
-                m_InstanceExpireTime = value;
-                ReleaseInstances();
+                m_InstancePool.ExpireTime = value;
             }
         }
 
         public int InstancePriority
         {
-            get;
-            set;
+            get
+            {
+                return m_InstancePool.Priority;
+            }
+            set
+            {
+                m_InstancePool.Priority = value;
+            }
         }
 
         public event EventHandler<CloseUIFormCompleteEventArgs> CloseUIFormComplete
@@ -102,14 +101,6 @@ namespace GameFramework.UI
 
         internal override void Update(float elapseSeconds, float realElapseSeconds)
         {
-            m_Time += realElapseSeconds;
-            m_AutoReleaseTime += realElapseSeconds;
-            if (m_AutoReleaseTime >= m_InstanceAutoReleaseInterval)
-            {
-                m_AutoReleaseTime = 0f;
-                ReleaseInstances();
-            }
-
             foreach (UIGroup uiGroup in new List<UIGroup>(m_UIGroups.Values))
             {
                 uiGroup.Update(elapseSeconds, realElapseSeconds);
@@ -122,7 +113,6 @@ namespace GameFramework.UI
             m_UIGroups.Clear();
             m_UIFormsBeingLoaded.Clear();
             m_UIFormsToReleaseOnLoad.Clear();
-            m_InstanceObjects.Clear();
         }
 
         public void SetResourceManager(IResourceManager resourceManager)
@@ -133,6 +123,16 @@ namespace GameFramework.UI
             }
 
             m_ResourceManager = resourceManager;
+        }
+
+        public void SetObjectPoolManager(IObjectPoolManager objectPoolManager)
+        {
+            if (objectPoolManager == null)
+            {
+                throw new GameFrameworkException("Object pool manager is invalid.");
+            }
+
+            m_InstancePool = objectPoolManager.CreateSingleSpawnObjectPool<UIFormInstanceObject>("UI Instance Pool");
         }
 
         public void SetUIFormHelper(IUIFormHelper uiFormHelper)
@@ -255,7 +255,7 @@ namespace GameFramework.UI
             }
 
             int serialId = ++m_Serial;
-            UIFormInstanceObject uiFormInstanceObject = m_InstanceObjects.Find(instanceObject => !instanceObject.InUse && instanceObject.Name == uiFormAssetName);
+            UIFormInstanceObject uiFormInstanceObject = m_InstancePool.Spawn(uiFormAssetName);
             if (uiFormInstanceObject == null)
             {
                 m_UIFormsBeingLoaded.Add(serialId, uiFormAssetName);
@@ -263,7 +263,6 @@ namespace GameFramework.UI
             }
             else
             {
-                uiFormInstanceObject.InUse = true;
                 InternalOpenUIForm(serialId, uiFormAssetName, uiGroup, uiFormInstanceObject.Target, pauseCoveredUIForm, false, userData);
             }
 
@@ -309,12 +308,7 @@ namespace GameFramework.UI
             uiForm.OnClose(userData);
             uiGroup.Refresh();
             m_CloseUIFormCompleteEventHandler?.Invoke(this, new CloseUIFormCompleteEventArgs(uiForm.SerialId, uiForm.UIFormAssetName, uiGroup, userData));
-            UIFormInstanceObject uiFormInstanceObject = m_InstanceObjects.Find(instanceObject => instanceObject.Target == uiForm.Handle);
-            if (uiFormInstanceObject != null)
-            {
-                uiFormInstanceObject.InUse = false;
-                uiFormInstanceObject.LastUseTime = m_Time;
-            }
+            m_InstancePool.Unspawn(uiForm.Handle);
         }
 
         public void CloseAllLoadedUIForms(object userData)
@@ -349,12 +343,12 @@ namespace GameFramework.UI
 
         public void SetUIFormInstanceLocked(object uiFormInstance, bool locked)
         {
-            GetInstanceObject(uiFormInstance).Locked = locked;
+            m_InstancePool.SetLocked(uiFormInstance, locked);
         }
 
         public void SetUIFormInstancePriority(object uiFormInstance, int priority)
         {
-            GetInstanceObject(uiFormInstance).Priority = priority;
+            m_InstancePool.SetPriority(uiFormInstance, priority);
         }
 
         private List<IUIForm> FindUIForms(Predicate<IUIForm> match)
@@ -366,17 +360,6 @@ namespace GameFramework.UI
             }
 
             return results;
-        }
-
-        private UIFormInstanceObject GetInstanceObject(object uiFormInstance)
-        {
-            UIFormInstanceObject uiFormInstanceObject = uiFormInstance == null ? null : m_InstanceObjects.Find(instanceObject => instanceObject.Target == uiFormInstance);
-            if (uiFormInstanceObject == null)
-            {
-                throw new GameFrameworkException("UI form instance is invalid.");
-            }
-
-            return uiFormInstanceObject;
         }
 
         private void InternalOpenUIForm(int serialId, string uiFormAssetName, UIGroup uiGroup, object uiFormInstance, bool pauseCoveredUIForm, bool isNewInstance, object userData)
@@ -393,23 +376,6 @@ namespace GameFramework.UI
             uiGroup.Refresh();
         }
 
-        /// <summary>
-        /// Releases the unused, unlocked instances that have expired or exceed the capacity.
-        /// </summary>
-        private void ReleaseInstances()
-        {
-            List<UIFormInstanceObject> candidates = m_InstanceObjects.FindAll(instanceObject => !instanceObject.InUse && !instanceObject.Locked);
-            candidates.Sort((a, b) => a.Priority != b.Priority ? a.Priority.CompareTo(b.Priority) : a.LastUseTime.CompareTo(b.LastUseTime));
-            foreach (UIFormInstanceObject instanceObject in candidates)
-            {
-                if (m_InstanceObjects.Count > m_InstanceCapacity || m_Time - instanceObject.LastUseTime >= m_InstanceExpireTime)
-                {
-                    m_InstanceObjects.Remove(instanceObject);
-                    m_UIFormHelper.ReleaseUIForm(instanceObject.Asset, instanceObject.Target);
-                }
-            }
-        }
-
         private void LoadUIFormSuccessCallback(string uiFormAssetName, object uiFormAsset, float duration, object userData)
         {
             OpenUIFormInfo openUIFormInfo = (OpenUIFormInfo)userData;
@@ -420,8 +386,8 @@ namespace GameFramework.UI
             }
 
             m_UIFormsBeingLoaded.Remove(openUIFormInfo.SerialId);
-            UIFormInstanceObject uiFormInstanceObject = new UIFormInstanceObject(uiFormAssetName, uiFormAsset, m_UIFormHelper.InstantiateUIForm(uiFormAsset));
-            m_InstanceObjects.Add(uiFormInstanceObject);
+            UIFormInstanceObject uiFormInstanceObject = new UIFormInstanceObject(uiFormAssetName, uiFormAsset, m_UIFormHelper.InstantiateUIForm(uiFormAsset), m_UIFormHelper);
+            m_InstancePool.Register(uiFormInstanceObject, true);
             InternalOpenUIForm(openUIFormInfo.SerialId, uiFormAssetName, openUIFormInfo.UIGroup, uiFormInstanceObject.Target, openUIFormInfo.PauseCoveredUIForm, true, openUIFormInfo.UserData);
         }
 
@@ -440,29 +406,21 @@ namespace GameFramework.UI
         /// <summary>
         /// 界面实例对象。
         /// </summary>
-        private sealed class UIFormInstanceObject
+        private sealed class UIFormInstanceObject : ObjectBase
         {
-            public UIFormInstanceObject(string name, object asset, object target)
+            private readonly object m_UIFormAsset;
+            private readonly IUIFormHelper m_UIFormHelper;
+
+            public UIFormInstanceObject(string name, object uiFormAsset, object uiFormInstance, IUIFormHelper uiFormHelper) : base(name, uiFormInstance)
             {
-                Name = name;
-                Asset = asset;
-                Target = target;
-                InUse = true;
+                m_UIFormAsset = uiFormAsset;
+                m_UIFormHelper = uiFormHelper;
             }
 
-            public string Name { get; private set; }
-
-            public object Asset { get; private set; }
-
-            public object Target { get; private set; }
-
-            public bool InUse { get; set; }
-
-            public bool Locked { get; set; }
-
-            public int Priority { get; set; }
-
-            public float LastUseTime { get; set; }
+            protected internal override void Release(bool isShutdown)
+            {
+                m_UIFormHelper.ReleaseUIForm(m_UIFormAsset, Target);
+            }
         }
 
         /// <summary>

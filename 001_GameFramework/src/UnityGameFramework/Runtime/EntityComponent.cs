@@ -1,5 +1,6 @@
 using GameFramework;
 using GameFramework.Entity;
+using GameFramework.ObjectPool;
 using GameFramework.Resource;
 using System;
 using System.Collections.Generic;
@@ -9,9 +10,8 @@ namespace UnityGameFramework.Runtime
 {
     /// <summary>
     /// 实体组件。An entity's asset is loaded through the resource component and instantiated under its
-    /// group; the instance of a hidden entity stays in its group's pool for the next entity of the same
-    /// asset, until the pool releases it: expired ones, then the lowest priority and longest unused while
-    /// the pool holds more than its capacity, never a locked one.
+    /// group; the instance of a hidden entity stays in its group's object pool for the next entity of the
+    /// same asset, until the pool releases it.
     /// </summary>
     [DisallowMultipleComponent]
     public sealed class EntityComponent : GameFrameworkComponent
@@ -71,15 +71,6 @@ namespace UnityGameFramework.Runtime
                 if (entity.Logic.IsAvailable)
                 {
                     entity.Logic.OnUpdate(Time.deltaTime, Time.unscaledDeltaTime);
-                }
-            }
-
-            foreach (EntityGroup entityGroup in m_EntityGroups.Values)
-            {
-                entityGroup.AutoReleaseTime += Time.unscaledDeltaTime;
-                if (entityGroup.AutoReleaseTime >= entityGroup.InstanceAutoReleaseInterval)
-                {
-                    Release(entityGroup);
                 }
             }
         }
@@ -269,7 +260,7 @@ namespace UnityGameFramework.Runtime
             }
 
             ShowEntityInfo showEntityInfo = new ShowEntityInfo(++m_Serial, entityId, entityLogicType, entityGroup, userData);
-            EntityInstance instance = entityGroup.Instances.Find(i => !i.InUse && i.Name == entityAssetName);
+            EntityInstanceObject instance = entityGroup.InstancePool.Spawn(entityAssetName);
             if (instance == null)
             {
                 m_EntitiesBeingLoaded.Add(entityId, showEntityInfo.SerialId);
@@ -277,8 +268,7 @@ namespace UnityGameFramework.Runtime
                 return;
             }
 
-            instance.InUse = true;
-            InternalShowEntity(entityAssetName, instance, showEntityInfo);
+            InternalShowEntity(entityAssetName, (GameObject)instance.Target, showEntityInfo);
         }
 
         /// <summary>
@@ -315,13 +305,8 @@ namespace UnityGameFramework.Runtime
             EntityGroup entityGroup = (EntityGroup)entity.EntityGroup;
             entityGroup.Entities.Remove(entity);
             entity.Logic.OnHide(userData);
-            EntityInstance instance = GetInstance(entity);
-            instance.InUse = false;
-            instance.LastUseTime = Time.unscaledTime;
-            if (entityGroup.Instances.Count > entityGroup.InstanceCapacity)
-            {
-                Release(entityGroup);
-            }
+            entityGroup.InstancePool.Unspawn(entity.gameObject);
+            entityGroup.InstancePool.Release();
         }
 
         /// <summary>
@@ -737,7 +722,7 @@ namespace UnityGameFramework.Runtime
         /// <param name="locked">实体实例是否被加锁。</param>
         public void SetInstanceLocked(Entity entity, bool locked)
         {
-            GetInstance(entity).Locked = locked;
+            ((EntityGroup)entity.EntityGroup).InstancePool.SetLocked(entity.gameObject, locked);
         }
 
         /// <summary>
@@ -747,7 +732,7 @@ namespace UnityGameFramework.Runtime
         /// <param name="priority">实体实例优先级。</param>
         public void SetInstancePriority(Entity entity, int priority)
         {
-            GetInstance(entity).Priority = priority;
+            ((EntityGroup)entity.EntityGroup).InstancePool.SetPriority(entity.gameObject, priority);
         }
 
         private Entity GetEntityOrThrow(int entityId)
@@ -761,15 +746,10 @@ namespace UnityGameFramework.Runtime
             return entity;
         }
 
-        private static EntityInstance GetInstance(Entity entity)
+        private void InternalShowEntity(string entityAssetName, GameObject instance, ShowEntityInfo showEntityInfo)
         {
-            return ((EntityGroup)entity.EntityGroup).Instances.Find(instance => instance.Target == entity.gameObject);
-        }
-
-        private void InternalShowEntity(string entityAssetName, EntityInstance instance, ShowEntityInfo showEntityInfo)
-        {
-            instance.Target.transform.SetParent(showEntityInfo.EntityGroup.Helper);
-            Entity entity = instance.Target.GetOrAddComponent<Entity>();
+            instance.transform.SetParent(showEntityInfo.EntityGroup.Helper);
+            Entity entity = instance.GetOrAddComponent<Entity>();
             entity.Id = showEntityInfo.EntityId;
             entity.EntityAssetName = entityAssetName;
             entity.EntityGroup = showEntityInfo.EntityGroup;
@@ -783,40 +763,11 @@ namespace UnityGameFramework.Runtime
 
             if (entity.Logic == null)
             {
-                entity.Logic = (EntityLogic)instance.Target.AddComponent(showEntityInfo.EntityLogicType);
+                entity.Logic = (EntityLogic)instance.AddComponent(showEntityInfo.EntityLogicType);
                 entity.Logic.OnInit(showEntityInfo.UserData);
             }
 
             entity.Logic.OnShow(showEntityInfo.UserData);
-        }
-
-        /// <summary>
-        /// 释放实体组对象池中的实例：先释放过期的，再在超出容量时按优先级从低到高、未使用时间从长到短释放；使用中和加锁的不释放。
-        /// </summary>
-        private void Release(EntityGroup entityGroup)
-        {
-            entityGroup.AutoReleaseTime = 0f;
-            float expireTime = Time.unscaledTime - entityGroup.InstanceExpireTime;
-            int toReleaseCount = entityGroup.Instances.Count - entityGroup.InstanceCapacity;
-            List<EntityInstance> candidates = entityGroup.Instances.FindAll(instance => !instance.InUse && !instance.Locked);
-            candidates.Sort((a, b) =>
-            {
-                int order = (a.LastUseTime > expireTime).CompareTo(b.LastUseTime > expireTime);
-                order = order != 0 ? order : a.Priority.CompareTo(b.Priority);
-                return order != 0 ? order : a.LastUseTime.CompareTo(b.LastUseTime);
-            });
-            foreach (EntityInstance instance in candidates)
-            {
-                if (instance.LastUseTime > expireTime && toReleaseCount <= 0)
-                {
-                    break;
-                }
-
-                toReleaseCount--;
-                entityGroup.Instances.Remove(instance);
-                Destroy(instance.Target);
-                m_ResourceComponent.UnloadAsset(instance.Asset);
-            }
         }
 
         private void LoadAssetSuccessCallback(string entityAssetName, object entityAsset, float duration, object userData)
@@ -829,8 +780,10 @@ namespace UnityGameFramework.Runtime
             }
 
             m_EntitiesBeingLoaded.Remove(showEntityInfo.EntityId);
-            EntityInstance instance = new EntityInstance(entityAssetName, entityAsset, (GameObject)Instantiate((UnityEngine.Object)entityAsset), showEntityInfo.EntityGroup.InstancePriority);
-            showEntityInfo.EntityGroup.Instances.Add(instance);
+            IObjectPool<EntityInstanceObject> instancePool = showEntityInfo.EntityGroup.InstancePool;
+            GameObject instance = (GameObject)Instantiate((UnityEngine.Object)entityAsset);
+            instancePool.Register(new EntityInstanceObject(entityAssetName, entityAsset, instance, m_ResourceComponent), true);
+            instancePool.SetPriority(instance, instancePool.Priority);
             InternalShowEntity(entityAssetName, instance, showEntityInfo);
         }
 
@@ -847,17 +800,18 @@ namespace UnityGameFramework.Runtime
         private sealed record ShowEntityInfo(int SerialId, int EntityId, Type EntityLogicType, EntityGroup EntityGroup, object UserData);
 
         /// <summary>
-        /// 实体组。
+        /// 实体组：its instances are pooled in an object pool of its own.
         /// </summary>
         private sealed class EntityGroup : IEntityGroup
         {
             public EntityGroup(string name, float instanceAutoReleaseInterval, int instanceCapacity, float instanceExpireTime, int instancePriority, Transform helper)
             {
                 Name = name;
-                InstanceAutoReleaseInterval = instanceAutoReleaseInterval;
-                InstanceCapacity = instanceCapacity;
-                InstanceExpireTime = instanceExpireTime;
-                InstancePriority = instancePriority;
+                InstancePool = GameFrameworkEntry.GetModule<IObjectPoolManager>().CreateSingleSpawnObjectPool<EntityInstanceObject>(string.Format("Entity Instance Pool ({0})", name));
+                InstancePool.AutoReleaseInterval = instanceAutoReleaseInterval;
+                InstancePool.Capacity = instanceCapacity;
+                InstancePool.ExpireTime = instanceExpireTime;
+                InstancePool.Priority = instancePriority;
                 Helper = helper;
             }
 
@@ -871,50 +825,32 @@ namespace UnityGameFramework.Runtime
                 }
             }
 
-            public float InstanceAutoReleaseInterval { get; }
-
-            public int InstanceCapacity { get; }
-
-            public float InstanceExpireTime { get; }
-
-            public int InstancePriority { get; }
-
             public Transform Helper { get; }
 
             public List<Entity> Entities { get; } = new List<Entity>();
 
-            public List<EntityInstance> Instances { get; } = new List<EntityInstance>();
-
-            public float AutoReleaseTime { get; set; }
+            public IObjectPool<EntityInstanceObject> InstancePool { get; }
         }
 
         /// <summary>
-        /// 实体实例：对象池中的一个实体对象。
+        /// 实体实例对象：releasing it destroys the instance and unloads its asset.
         /// </summary>
-        private sealed class EntityInstance
+        private sealed class EntityInstanceObject : ObjectBase
         {
-            public EntityInstance(string name, object asset, GameObject target, int priority)
+            private readonly object m_EntityAsset;
+            private readonly ResourceComponent m_ResourceComponent;
+
+            public EntityInstanceObject(string name, object entityAsset, GameObject entityInstance, ResourceComponent resourceComponent) : base(name, entityInstance)
             {
-                Name = name;
-                Asset = asset;
-                Target = target;
-                Priority = priority;
-                InUse = true;
+                m_EntityAsset = entityAsset;
+                m_ResourceComponent = resourceComponent;
             }
 
-            public string Name { get; }
-
-            public object Asset { get; }
-
-            public GameObject Target { get; }
-
-            public bool InUse { get; set; }
-
-            public bool Locked { get; set; }
-
-            public int Priority { get; set; }
-
-            public float LastUseTime { get; set; }
+            protected internal override void Release(bool isShutdown)
+            {
+                Destroy((GameObject)Target);
+                m_ResourceComponent.UnloadAsset(m_EntityAsset);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using GameFramework;
+using GameFramework.ObjectPool;
 using GameFramework.Resource;
 using GameFramework.UI;
 using System;
@@ -114,6 +115,7 @@ namespace UnityGameFramework.Runtime
                 return;
             }
 
+            m_UIManager.SetObjectPoolManager(GameFrameworkEntry.GetModule<IObjectPoolManager>());
             m_UIManager.CloseUIFormComplete += OnCloseUIFormComplete;
         }
 
