@@ -67,7 +67,6 @@ namespace UnityEngine
             {
                 Transform target = (Transform)to;
                 target.localPosition = t.localPosition;
-                target.localRotation = t.localRotation;
                 target.localScale = t.localScale;
                 if (t is RectTransform rt)
                 {

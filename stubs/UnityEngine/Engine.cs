@@ -107,8 +107,6 @@ namespace UnityEngine
 
         public static float timeScale { get; set; } = 1f;
 
-        public static int frameCount { get; private set; }
-
         internal static void Advance(float delta)
         {
             unscaledDeltaTime = delta;
@@ -116,7 +114,6 @@ namespace UnityEngine
             unscaledTime += delta;
             realtimeSinceStartup += delta;
             time += deltaTime;
-            frameCount++;
         }
     }
 
@@ -158,18 +155,6 @@ namespace UnityEngine
         public static string dataPath { get; set; } = System.IO.Path.GetTempPath();
 
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
-
-        public static bool isPlaying
-        {
-            get { return true; }
-        }
-
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
-        public static string version { get; set; } = "1.0";
 
         private static bool s_Dispatching;
 
@@ -226,7 +211,5 @@ namespace UnityEngine
         public static int width { get; set; } = 1920;
 
         public static int height { get; set; } = 1080;
-
-        public static float dpi { get; set; } = 96f;
     }
 }

@@ -78,11 +78,6 @@ namespace UnityEngine
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
 
-        public static float Distance(Vector3 a, Vector3 b)
-        {
-            return (a - b).magnitude;
-        }
-
         public static Vector3 Scale(Vector3 a, Vector3 b)
         {
             return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
@@ -148,11 +143,6 @@ namespace UnityEngine
         public float y;
         public float z;
         public float w;
-
-        public static Quaternion identity
-        {
-            get { return new Quaternion { w = 1f }; }
-        }
     }
 
     public struct Color

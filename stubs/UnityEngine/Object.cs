@@ -126,10 +126,6 @@ namespace UnityEngine
             Destroy(obj);
         }
 
-        public static void DontDestroyOnLoad(Object target)
-        {
-        }
-
         internal virtual void DestroyNow()
         {
             m_Destroyed = true;
@@ -584,10 +580,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 
     public class Transform : Component, IEnumerable
@@ -596,8 +588,6 @@ namespace UnityEngine
         private Transform m_Parent;
 
         public Vector3 localPosition { get; set; }
-
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
 
         public Vector3 localScale { get; set; } = Vector3.one;
 
@@ -622,11 +612,6 @@ namespace UnityEngine
         {
             get { return m_Parent; }
             set { SetParent(value); }
-        }
-
-        public Transform root
-        {
-            get { return m_Parent == null ? this : m_Parent.root; }
         }
 
         public int childCount
@@ -681,11 +666,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetAsLastSibling()
-        {
-            SetSiblingIndex(int.MaxValue);
-        }
-
         /// <summary>
         /// Finds a descendant by a path of child names separated by '/'.
         /// </summary>
@@ -723,7 +703,6 @@ namespace UnityEngine
         internal void CopyFrom(Transform other)
         {
             localPosition = other.localPosition;
-            localRotation = other.localRotation;
             localScale = other.localScale;
             m_Parent = other.m_Parent;
             if (m_Parent != null)
