@@ -35,20 +35,6 @@ namespace UnityEngine
 
         public RenderTexture targetTexture { get; set; }
 
-        public int commandBufferCount
-        {
-            get
-            {
-                int count = 0;
-                foreach (List<CommandBuffer> buffers in m_CommandBuffers.Values)
-                {
-                    count += buffers.Count;
-                }
-
-                return count;
-            }
-        }
-
         public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
         {
             if (!m_CommandBuffers.TryGetValue(evt, out List<CommandBuffer> buffers))

@@ -52,11 +52,6 @@ namespace UnityEngine.EventSystems
             Execute(EventTriggerType.PointerDown, eventData);
         }
 
-        public virtual void OnPointerUp(PointerEventData eventData)
-        {
-            Execute(EventTriggerType.PointerUp, eventData);
-        }
-
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             Execute(EventTriggerType.PointerClick, eventData);

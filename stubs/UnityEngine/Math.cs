@@ -198,10 +198,6 @@ namespace UnityEngine
 
     public class RectOffset
     {
-        public int left;
-        public int right;
-        public int top;
-        public int bottom;
     }
 
     public struct Bounds

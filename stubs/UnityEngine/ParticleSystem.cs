@@ -35,11 +35,6 @@ namespace UnityEngine
             get { return new MainModule(this); }
         }
 
-        public int particleCount
-        {
-            get { return m_Particles.Length; }
-        }
-
         /// <summary>
         /// Copies the live particles into the array; returns how many were copied.
         /// </summary>

@@ -61,10 +61,5 @@ namespace UnityEngine.SceneManagement
         {
             return new Scene(s_Scenes[index]);
         }
-
-        public static Scene GetActiveScene()
-        {
-            return new Scene(s_Active);
-        }
     }
 }
