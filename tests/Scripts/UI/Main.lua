@@ -92,6 +92,7 @@ function Main.Lock(name)
     local ui = GameEntry.UIComponent
     ui:SetUIFormLocked(ui:GetUIForm(Main.forms[name].serialId), true)
     ui.InstanceExpireTime = 0
+    ui.InstanceAutoReleaseInterval = 0
 end
 
 function Main.OpenMissing()
