@@ -433,9 +433,9 @@ namespace UnityEngine
                 component.m_Destroyed = true;
             }
 
+            m_Destroyed = true;
             transform.SetParent(null);
             s_All.Remove(this);
-            m_Destroyed = true;
         }
     }
 
