@@ -50,7 +50,7 @@ namespace GameFramework.ObjectPool
         void Register(T obj, bool spawned);
 
         /// <summary>
-        /// 获取对象：an unused object of the given name, or null when there is none.
+        /// 获取对象：an object of the given name, unused unless the pool allows multiple spawns; null when there is none.
         /// </summary>
         /// <param name="name">对象名称。</param>
         /// <returns>要获取的对象。</returns>
@@ -81,5 +81,10 @@ namespace GameFramework.ObjectPool
         /// and longest unused while the pool holds more than its capacity.
         /// </summary>
         void Release();
+
+        /// <summary>
+        /// 释放对象池中的所有未使用对象：every unused, unlocked object.
+        /// </summary>
+        void ReleaseAllUnused();
     }
 }

@@ -42,9 +42,9 @@ namespace GameFramework.ObjectPool
         }
 
         /// <summary>
-        /// 获取或设置对象是否正在使用。
+        /// 获取或设置对象的获取计数；为 0 的对象未被使用。
         /// </summary>
-        internal bool IsInUse
+        internal int SpawnCount
         {
             get;
             set;

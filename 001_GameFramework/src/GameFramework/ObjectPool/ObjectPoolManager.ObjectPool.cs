@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace GameFramework.ObjectPool
@@ -11,15 +12,17 @@ namespace GameFramework.ObjectPool
         private sealed class ObjectPool<T> : ObjectPoolBase, IObjectPool<T> where T : ObjectBase
         {
             private readonly string m_Name;
+            private readonly bool m_AllowMultiSpawn;
             private readonly List<T> m_Objects = new List<T>();
             private int m_Capacity = int.MaxValue;
             private float m_ExpireTime = float.MaxValue;
             private float m_Time;
             private float m_AutoReleaseTime;
 
-            public ObjectPool(string name)
+            public ObjectPool(string name, bool allowMultiSpawn)
             {
                 m_Name = name;
+                m_AllowMultiSpawn = allowMultiSpawn;
                 AutoReleaseInterval = float.MaxValue;
             }
 
@@ -63,7 +66,7 @@ namespace GameFramework.ObjectPool
 
             public void Register(T obj, bool spawned)
             {
-                obj.IsInUse = spawned;
+                obj.SpawnCount = spawned ? 1 : 0;
                 obj.LastUseTime = m_Time;
                 m_Objects.Add(obj);
                 if (m_Objects.Count > m_Capacity)
@@ -76,9 +79,9 @@ namespace GameFramework.ObjectPool
             {
                 foreach (T obj in m_Objects)
                 {
-                    if (!obj.IsInUse && obj.Name == name)
+                    if ((m_AllowMultiSpawn || obj.SpawnCount == 0) && obj.Name == name)
                     {
-                        obj.IsInUse = true;
+                        obj.SpawnCount++;
                         obj.LastUseTime = m_Time;
                         return obj;
                     }
@@ -90,7 +93,7 @@ namespace GameFramework.ObjectPool
             public void Unspawn(object target)
             {
                 T obj = GetObject(target);
-                obj.IsInUse = false;
+                obj.SpawnCount = Math.Max(obj.SpawnCount - 1, 0);
                 obj.LastUseTime = m_Time;
             }
 
@@ -123,15 +126,23 @@ namespace GameFramework.ObjectPool
                 {
                     obj.Release(true);
                 }
-
-                m_Objects.Clear();
             }
 
             public void Release()
             {
+                Release(false);
+            }
+
+            public void ReleaseAllUnused()
+            {
+                Release(true);
+            }
+
+            private void Release(bool all)
+            {
                 float expireTime = m_Time - m_ExpireTime;
                 int toReleaseCount = m_Objects.Count - m_Capacity;
-                List<T> candidates = m_Objects.FindAll(obj => !obj.IsInUse && !obj.Locked);
+                List<T> candidates = m_Objects.FindAll(obj => obj.SpawnCount == 0 && !obj.Locked);
                 candidates.Sort((a, b) =>
                 {
                     int order = (a.LastUseTime > expireTime).CompareTo(b.LastUseTime > expireTime);
@@ -140,7 +151,7 @@ namespace GameFramework.ObjectPool
                 });
                 foreach (T obj in candidates)
                 {
-                    if (toReleaseCount <= 0 && obj.LastUseTime > expireTime)
+                    if (!all && toReleaseCount <= 0 && obj.LastUseTime > expireTime)
                     {
                         break;
                     }

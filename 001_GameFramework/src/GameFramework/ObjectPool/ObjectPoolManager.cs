@@ -30,7 +30,20 @@ namespace GameFramework.ObjectPool
         /// <returns>要创建的允许单次获取的对象池。</returns>
         public IObjectPool<T> CreateSingleSpawnObjectPool<T>(string name) where T : ObjectBase
         {
-            ObjectPool<T> objectPool = new ObjectPool<T>(name);
+            ObjectPool<T> objectPool = new ObjectPool<T>(name, false);
+            m_ObjectPools.Add(objectPool);
+            return objectPool;
+        }
+
+        /// <summary>
+        /// 创建允许多次获取的对象池：an object is returned by Spawn while in use too; settings as above.
+        /// </summary>
+        /// <typeparam name="T">对象类型。</typeparam>
+        /// <param name="name">对象池名称。</param>
+        /// <returns>要创建的允许多次获取的对象池。</returns>
+        public IObjectPool<T> CreateMultiSpawnObjectPool<T>(string name) where T : ObjectBase
+        {
+            ObjectPool<T> objectPool = new ObjectPool<T>(name, true);
             m_ObjectPools.Add(objectPool);
             return objectPool;
         }
@@ -49,7 +62,8 @@ namespace GameFramework.ObjectPool
         }
 
         /// <summary>
-        /// 关闭并清理对象池管理器：every pooled object is released.
+        /// 关闭并清理对象池管理器：every pooled object is released; the pools are dropped only after that, as a
+        /// released object may still unspawn objects of a pool released before its own.
         /// </summary>
         internal override void Shutdown()
         {

@@ -1,4 +1,5 @@
 using GameFramework.Download;
+using GameFramework.ObjectPool;
 
 namespace GameFramework.Resource
 {
@@ -216,6 +217,12 @@ namespace GameFramework.Resource
             get;
             set;
         }
+
+        /// <summary>
+        /// 设置对象池管理器：the asset and resource pools are created in it.
+        /// </summary>
+        /// <param name="objectPoolManager">对象池管理器。</param>
+        void SetObjectPoolManager(IObjectPoolManager objectPoolManager);
 
         /// <summary>
         /// 设置资源只读区路径。

@@ -1,4 +1,5 @@
 using GameFramework.Download;
+using GameFramework.ObjectPool;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,9 +9,9 @@ namespace GameFramework.Resource
     /// <summary>
     /// 资源管理器。Load tasks wait for one of the load agents and are loaded by the next update: the
     /// asset's dependencies first, then its resource file is read (and decrypted), decoded through the
-    /// engine and handed to the callbacks. Loaded assets and resource files stay in two pools while in
-    /// use and are released when unused by the pools' settings. Without a resource mode (editor resource
-    /// mode) an asset name is the path of its file under the read-only path.
+    /// engine and handed to the callbacks. Loaded assets and resource files stay in two multi-spawn object
+    /// pools while in use and are released when unused by the pools' settings. Without a resource mode
+    /// (editor resource mode) an asset name is the path of its file under the read-only path.
     /// </summary>
     internal sealed partial class ResourceManager : GameFrameworkModule, IResourceManager
     {
@@ -18,8 +19,8 @@ namespace GameFramework.Resource
 
         private readonly LinkedList<LoadAssetTask> m_WaitingTasks = new LinkedList<LoadAssetTask>();
         private readonly List<LoadAssetTask> m_WorkingTasks = new List<LoadAssetTask>();
-        private readonly ResourcePool m_AssetPool = new ResourcePool();
-        private readonly ResourcePool m_ResourcePool = new ResourcePool();
+        private IObjectPool<ObjectBase> m_AssetPool = null;
+        private IObjectPool<ObjectBase> m_ResourcePool = null;
         private string m_ReadOnlyPath = null;
         private string m_ReadWritePath = null;
         private ResourceMode m_ResourceMode = ResourceMode.Unspecified;
@@ -194,6 +195,17 @@ namespace GameFramework.Resource
             }
         }
 
+        public void SetObjectPoolManager(IObjectPoolManager objectPoolManager)
+        {
+            if (objectPoolManager == null)
+            {
+                throw new GameFrameworkException("Object pool manager is invalid.");
+            }
+
+            m_AssetPool = objectPoolManager.CreateMultiSpawnObjectPool<ObjectBase>("Asset Pool");
+            m_ResourcePool = objectPoolManager.CreateMultiSpawnObjectPool<ObjectBase>("Resource Pool");
+        }
+
         public void SetReadOnlyPath(string readOnlyPath)
         {
             if (string.IsNullOrEmpty(readOnlyPath))
@@ -261,17 +273,14 @@ namespace GameFramework.Resource
                 throw new GameFrameworkException("Asset is invalid.");
             }
 
-            if (!m_AssetPool.Unspawn(asset))
-            {
-                throw new GameFrameworkException(string.Format("Can not find asset '{0}'.", asset));
-            }
+            m_AssetPool.Unspawn(asset);
         }
 
         public void UnloadUnusedAssets()
         {
-            foreach (ResourcePool pool in m_AssetPool.Priority >= m_ResourcePool.Priority ? new[] { m_AssetPool, m_ResourcePool } : new[] { m_ResourcePool, m_AssetPool })
+            foreach (IObjectPool<ObjectBase> pool in m_AssetPool.Priority >= m_ResourcePool.Priority ? new[] { m_AssetPool, m_ResourcePool } : new[] { m_ResourcePool, m_AssetPool })
             {
-                pool.Release(true);
+                pool.ReleaseAllUnused();
             }
         }
 
@@ -299,8 +308,6 @@ namespace GameFramework.Resource
                 task.LoadAssetCallbacks.LoadAssetUpdateCallback?.Invoke(task.AssetName, 0f, task.UserData);
             }
 
-            m_AssetPool.Update(realElapseSeconds);
-            m_ResourcePool.Update(realElapseSeconds);
             StartUpdates();
         }
 
@@ -319,9 +326,10 @@ namespace GameFramework.Resource
         {
             status = LoadResourceStatus.Success;
             errorMessage = null;
-            if (m_AssetPool.Spawn(assetName, out object asset))
+            ObjectBase assetObject = m_AssetPool.Spawn(assetName);
+            if (assetObject != null)
             {
-                return asset;
+                return assetObject.Target;
             }
 
             ResourceInfo resource = null;
@@ -368,20 +376,22 @@ namespace GameFramework.Resource
             }
 
             string resourceName = resource != null ? resource.FullName : assetName;
-            if (!m_ResourcePool.Spawn(resourceName, out object bytes))
+            byte[] bytes = (byte[])m_ResourcePool.Spawn(resourceName)?.Target;
+            if (bytes == null)
             {
                 bytes = File.ReadAllBytes(path);
                 if (resource != null && m_DecryptResourceCallback != null)
                 {
-                    bytes = m_DecryptResourceCallback(resource.Name, resource.Variant, 0, resource.Length, resource.HashCode, resource.StorageInReadOnly, (byte[])bytes);
+                    bytes = m_DecryptResourceCallback(resource.Name, resource.Variant, 0, resource.Length, resource.HashCode, resource.StorageInReadOnly, bytes);
                 }
 
-                m_ResourcePool.Register(resourceName, bytes, null);
+                m_ResourcePool.Register(new ResourceObject(resourceName, bytes, null), true);
             }
 
+            object asset;
             try
             {
-                asset = UnityEngine.AssetLoader.Load(assetName, (byte[])bytes);
+                asset = UnityEngine.AssetLoader.Load(assetName, bytes);
             }
             catch (Exception exception)
             {
@@ -392,12 +402,12 @@ namespace GameFramework.Resource
                 return null;
             }
 
-            m_AssetPool.Register(assetName, asset, () =>
+            m_AssetPool.Register(new ResourceObject(assetName, asset, () =>
             {
                 m_ResourcePool.Unspawn(bytes);
                 dependencyAssets.ForEach(d => m_AssetPool.Unspawn(d));
                 UnityEngine.Object.DestroyImmediate(asset as UnityEngine.Object);
-            });
+            }), true);
             return asset;
         }
 
@@ -410,6 +420,24 @@ namespace GameFramework.Resource
             }
 
             task.LoadAssetCallbacks.LoadAssetFailureCallback(task.AssetName, status, errorMessage, task.UserData);
+        }
+
+        /// <summary>
+        /// 资源对象：a loaded asset or the bytes of a resource file; releasing it runs its release action.
+        /// </summary>
+        private sealed class ResourceObject : ObjectBase
+        {
+            private readonly Action m_Release;
+
+            public ResourceObject(string name, object target, Action release) : base(name, target)
+            {
+                m_Release = release;
+            }
+
+            protected internal override void Release(bool isShutdown)
+            {
+                m_Release?.Invoke();
+            }
         }
 
         /// <summary>

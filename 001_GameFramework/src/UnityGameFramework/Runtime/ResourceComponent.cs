@@ -1,5 +1,6 @@
 using GameFramework;
 using GameFramework.Download;
+using GameFramework.ObjectPool;
 using GameFramework.Resource;
 using System;
 using UnityEngine;
@@ -422,6 +423,7 @@ namespace UnityGameFramework.Runtime
                 m_ResourceManager.SetReadOnlyPath(Application.streamingAssetsPath);
             }
 
+            m_ResourceManager.SetObjectPoolManager(GameFrameworkEntry.GetModule<IObjectPoolManager>());
             m_ResourceManager.SetReadWritePath(m_ReadWritePathType == ReadWritePathType.TemporaryCache ? Application.temporaryCachePath : Application.persistentDataPath);
             IDownloadManager downloadManager = GameFrameworkEntry.GetModule<IDownloadManager>();
             downloadManager.DownloadSuccess += OnDownloadSuccess;
