@@ -62,5 +62,22 @@ namespace Tests
             Assert.Equal((1, "Text"), (clone.Awoken, clone.Label.name));
             Assert.NotSame(probe.Label, clone.Label);
         }
+
+        [Fact]
+        public void LuaUnloadsAnAssetOnlyAfterItsLastUser()
+        {
+            Scene.Run(1);
+            LuaTable main = Main;
+            main.GetLuaFunction("Load").Call("Assets/Res/Panel.prefab", "Assets/Res/Panel.prefab");
+            Scene.Run(2);
+            GameObject prefab = (GameObject)main.GetTable<LuaTable>("assets")["Assets/Res/Panel.prefab"];
+
+            main.GetLuaFunction("Unload").Call("Assets/Res/Panel.prefab", true);
+            Scene.Run(1);
+            Assert.True(prefab != null);
+            main.GetLuaFunction("Unload").Call("Assets/Res/Panel.prefab", false);
+            Scene.Run(1);
+            Assert.True(prefab == null);
+        }
     }
 }

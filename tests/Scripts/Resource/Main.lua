@@ -49,6 +49,16 @@ function Main.Load(...)
     end
 end
 
+function Main.Unload(name, force)
+    local resource = GameEntry.ResourceComponent
+    resource:UnloadAsset(Main.assets[name])
+    if force then
+        resource:ForceUnloadUnusedAssets(false)
+    else
+        resource:UnloadUnusedAssets(false)
+    end
+end
+
 local function group(resource, name)
     return string.format("%s %s %d/%d %d/%d %.2f", name, tostring(resource:GetResourceGroupReady(name)),
         resource:GetResourceGroupReadyResourceCount(name), resource:GetResourceGroupResourceCount(name),
