@@ -89,18 +89,7 @@ namespace GameFramework.UI
             public void RemoveUIForm(IUIForm uiForm)
             {
                 UIFormInfo uiFormInfo = GetUIFormInfo(uiForm);
-                if (!uiFormInfo.Covered)
-                {
-                    uiFormInfo.Covered = true;
-                    uiForm.OnCover();
-                }
-
-                if (!uiFormInfo.Paused)
-                {
-                    uiFormInfo.Paused = true;
-                    uiForm.OnPause();
-                }
-
+                CoverAndPause(uiFormInfo);
                 m_UIFormInfos.Remove(uiFormInfo);
             }
 
@@ -130,18 +119,7 @@ namespace GameFramework.UI
                     uiForm.OnDepthChanged(Depth, depth--);
                     if (pause)
                     {
-                        if (!uiFormInfo.Covered)
-                        {
-                            uiFormInfo.Covered = true;
-                            uiForm.OnCover();
-                        }
-
-                        if (!uiFormInfo.Paused)
-                        {
-                            uiFormInfo.Paused = true;
-                            uiForm.OnPause();
-                        }
-
+                        CoverAndPause(uiFormInfo);
                         continue;
                     }
 
@@ -164,6 +142,21 @@ namespace GameFramework.UI
                     }
 
                     cover = true;
+                }
+            }
+
+            private static void CoverAndPause(UIFormInfo uiFormInfo)
+            {
+                if (!uiFormInfo.Covered)
+                {
+                    uiFormInfo.Covered = true;
+                    uiFormInfo.UIForm.OnCover();
+                }
+
+                if (!uiFormInfo.Paused)
+                {
+                    uiFormInfo.Paused = true;
+                    uiFormInfo.UIForm.OnPause();
                 }
             }
 
