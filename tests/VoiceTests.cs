@@ -11,7 +11,8 @@ namespace Tests
     {
         private static float[] Voice()
         {
-            return Enumerable.Range(0, 16000).Select(i => 0.5f * MathF.Sin(i * 0.24f) + 0.2f * MathF.Sin(i * 0.55f)).ToArray();
+            // 300 Hz and 1100 Hz at 8 kHz, peaking at 0.6.
+            return Enumerable.Range(0, 16000).Select(i => 0.3f * (MathF.Sin(i * MathF.PI * 300 / 4000) + MathF.Sin(i * MathF.PI * 1100 / 4000))).ToArray();
         }
 
         [Fact]
@@ -38,7 +39,8 @@ namespace Tests
 
                 return dot / Math.Sqrt(a * b);
             });
-            Assert.True(best > 0.8, "correlation " + best);
+            Assert.True(best > 0.9, "correlation " + best);
+            Assert.True(decoded.Max(MathF.Abs) < 0.9f, "clipped");
         }
 
         [Fact]

@@ -196,7 +196,7 @@ namespace POpusCodec
 				System.Buffer.BlockCopy(data, position, temp, 0, packageLength);
 				position += packageLength;
 
-				float[] buffer = decoder.DecodePacketFloat(temp);
+				float[] buffer = decoder.DecodePacketFloat(temp[..packageLength]);
 
 				if (buffer.Length > result.Length - result_position)
 				{
