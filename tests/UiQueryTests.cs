@@ -47,6 +47,11 @@ namespace Tests
             Assert.Equal(new[] { m_Items[1] }, Query("UI>name=Item&tag=Gift&layer=0"));
             Assert.Equal(new[] { m_Items[1] }, Query("Label-"));
             Assert.Equal(new[] { "Game Framework", "UI" }, Query("").Select(go => go.name));
+
+            GameObject copy = Object.Instantiate(m_Label, m_Panel.transform);
+            Assert.Equal(new[] { copy }, Query("Label(Clone)"));
+            m_Label.name = "Poster";
+            Assert.Equal(new[] { m_Label }, Query("UI>Poster"));
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace UnityEngine
         private readonly int m_InstanceId = s_NextInstanceId++;
         internal bool m_Destroyed;
 
-        public string name { get; set; }
+        public virtual string name { get; set; }
 
         public int GetInstanceID()
         {
@@ -304,7 +304,6 @@ namespace UnityEngine
         internal void Attach(Component component)
         {
             component.gameObject = this;
-            component.name = name;
             if (component is Transform t)
             {
                 transform = t;
@@ -442,6 +441,15 @@ namespace UnityEngine
     public class Component : Object
     {
         public GameObject gameObject { get; internal set; }
+
+        /// <summary>
+        /// A component's name is its GameObject's.
+        /// </summary>
+        public override string name
+        {
+            get { return gameObject.name; }
+            set { gameObject.name = value; }
+        }
 
         public Transform transform
         {
