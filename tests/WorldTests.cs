@@ -85,6 +85,9 @@ namespace Tests
             Assert.Equal(0.25f, voice.volume);
             Scene.Run(1);
             Assert.Equal("groups true true false 2 true;ids 1 2 true 1 false;stop true;again false false Can not find sound '1'.;", main.GetStringField("log"));
+            RunTo("noted");
+            Assert.True(music.isPlaying);
+            Assert.Equal(new Vector3(1f, 2f, 3f), music.transform.position);
         }
 
         [Fact]

@@ -68,9 +68,13 @@ namespace LuaInterface
             {
                 return lt == LuaType.Function || nil;
             }
-            if (u == typeof(Vector3) || u == typeof(Vector2) || u == typeof(Color))
+            if (u == typeof(Vector3) || u == typeof(Vector2))
             {
-                return lt == LuaType.Table;
+                return lt == LuaType.Table && HasNumbers(l, pos, "x", "y");
+            }
+            if (u == typeof(Color))
+            {
+                return lt == LuaType.Table && HasNumbers(l, pos, "r", "g", "b");
             }
             if (u == typeof(Type))
             {
@@ -85,6 +89,21 @@ namespace LuaInterface
                 return u.IsInterface || u.IsArray;
             }
             return (nil && !u.IsValueType) || IsInstance(l, pos, u);
+        }
+
+        // A table stands for a vector or a color only when it has these numeric fields.
+        private static bool HasNumbers(Lua l, int pos, params string[] keys)
+        {
+            foreach (string key in keys)
+            {
+                bool number = l.GetField(pos, key) == LuaType.Number;
+                l.Pop(1);
+                if (!number)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         private static bool IsInstance(Lua l, int pos, Type t)

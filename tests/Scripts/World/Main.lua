@@ -90,6 +90,13 @@ function Main.sounds()
     record("stop", sounds:StopSound(music))
     step("stopped")
     record("again", sounds:StopSound(music), pcall(sounds.PauseSound, sounds, music))
+    -- A table with numeric x and y is a position; any other table is userData and leaves the agent in place.
+    local placed = sounds:PlaySound("Assets/Sounds/Tone.wav", "Music", { x = 1, y = 2, z = 3 })
+    waitFor(function() return not sounds:IsLoadingSound(placed) end)
+    sounds:StopSound(placed)
+    local noted = sounds:PlaySound("Assets/Sounds/Tone.wav", "Music", { note = "x" })
+    waitFor(function() return not sounds:IsLoadingSound(noted) end)
+    step("noted")
 end
 
 function Main.scenes()
