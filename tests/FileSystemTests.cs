@@ -37,6 +37,13 @@ namespace Tests
 
             Assert.Equal(new[] { "start save.bin", "update 3", "success 0102FF", "start save.bin", "update 3", "success 0102FF" }, m_Events);
             Assert.Equal(1, m_Files.FreeAgentCount);
+
+            // The manager starts with no timeout, so a file of several blocks takes the frames it needs.
+            File.WriteAllBytes(Path.Combine(Application.persistentDataPath, "big.bin"), new byte[5 << 19]);
+            m_Files.Read("big.bin");
+            Scene.Run(5);
+            Assert.Equal(new[] { "start big.bin", "update 1048576", "update 2097152", "update 2621440" }, m_Events.GetRange(6, 4));
+            Assert.Equal("success " + new string('0', 5 << 20), m_Events[10]);
         }
 
         [Fact]

@@ -4,7 +4,7 @@ namespace GameFramework.FileSystem
 {
     /// <summary>
     /// 文件加载代理。Runs one task through its helper; the task fails when its file cannot be read
-    /// or written, or when it is not finished within the task's timeout.
+    /// or written, or when it is not finished within the task's timeout (0: no limit).
     /// </summary>
     internal sealed class FileLoaderAgent : ITaskAgent<FileLoaderTask>
     {
@@ -78,7 +78,7 @@ namespace GameFramework.FileSystem
                 m_Task.Done = true;
                 FileLoaderAgentSuccess?.Invoke(this, m_Helper.GetBytes());
             }
-            else if (m_WaitTime >= m_Task.Timeout)
+            else if (m_Task.Timeout > 0f && m_WaitTime >= m_Task.Timeout)
             {
                 Fail("Timeout");
             }
