@@ -53,7 +53,8 @@ namespace Tests
             Assert.Equal(new[] { "Init", "Login", "Pay" }, javaSdk.Calls.ConvertAll(c => c.Member));
             Assert.Equal(600, javaSdk.Calls[2].Args[7]);
             Assert.Empty(results);
-            sdk.LoginResult("{\"code\":0}");
+            // The platform's result message reaches the SDK component.
+            GameEntry.GetComponent<SDKComponent>().LoginResult("{\"code\":0}");
             sdk.PayResult("{\"code\":-1}");
             Assert.Equal(new[] { "login {\"code\":0}", "pay {\"code\":-1}" }, results);
 

@@ -36,5 +36,17 @@ namespace UnityGameFramework.Runtime
 
             SDKHelper.Init();
         }
+
+        // The platform hands each SDK result to this component as a message of the result's name with
+        // its JSON; the helper raises the matching event.
+        public void InitResult(string json) => SDKHelper.InitResult(json);
+        public void LoginResult(string json) => SDKHelper.LoginResult(json);
+        public void SwitchLoginResult(string json) => SDKHelper.SwitchLoginResult(json);
+        public void LogoutResult(string json) => SDKHelper.LogoutResult(json);
+        public void SubmitGameDataResult(string json) => SDKHelper.SubmitGameDataResult(json);
+        public void PayResult(string json) => SDKHelper.PayResult(json);
+        public void ShareResult(string json) => SDKHelper.ShareResult(json);
+        public void OpenPhotoAlbumResult(string json) => SDKHelper.OpenPhotoAlbumResult(json);
+        public void IdfaResult(string json) => SDKHelper.IdfaResult(json);
     }
 }
