@@ -259,7 +259,7 @@ namespace LuaInterface
             {
                 Delegate d = (Delegate)o;
                 LuaDelegate ld = d.Target as LuaDelegate;
-                if (ld != null && d.HasSingleTarget && (object)ld.func != null && ld.func.IsAlive)
+                if (ld != null && d.HasSingleTarget && (object)ld.func != null && ld.func.IsAlive && (object)ld.self == null)
                 {
                     ld.func.PushRef(l);
                 }

@@ -44,7 +44,7 @@ function Main.Views(pageView, tabs, chart)
     page("jumpPageto", 2)
     tabs:OpenPage(1)
     Main.draws = 0
-    chart.onSuccessDrawHandler = UnityEngine.UI.LuaLineChart.OnSuccessDraw(function() Main.draws = Main.draws + 1 end)
+    chart.onSuccessDrawHandler = UnityEngine.UI.LuaLineChart.OnSuccessDraw(function(self) self.draws = self.draws + 1 end, Main)
     chart:AddData({ 1, 3, 2 })
     chart:AddData(8)
     chart:AddData(4)
