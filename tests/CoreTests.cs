@@ -36,13 +36,12 @@ namespace Tests
         [Fact]
         public void LogGoesToTheEngineLogByLevel()
         {
-            LogHelper helper = new LogHelper();
-            Log.SetLogHelper(helper);
-            helper.SetLogLevel(LogLevel.Warning);
+            GameEntry.GetComponent<BaseComponent>().LogLevel = LogLevel.Warning;
             Log.Info("dropped {0}", 1);
             Log.Warning("kept {0}", 2);
             Log.Error("failed");
-            helper.SetLogLevel(LogLevel.Debug);
+            // A helper starts at the lowest level.
+            LogHelper helper = new LogHelper();
             helper.Log(LogLevel.Debug, "detail");
             helper.Shutdown();
 

@@ -16,6 +16,9 @@ namespace UnityGameFramework.Runtime
         [SerializeField]
         private bool m_EditorResourceMode = true;
 
+        [SerializeField]
+        private LogLevel m_LogLevel = LogLevel.Debug;
+
         private LogHelper m_LogHelper = null;
 
         /// <summary>
@@ -34,6 +37,22 @@ namespace UnityGameFramework.Runtime
         }
 
         /// <summary>
+        /// 获取或设置日志等级，低于它的日志被丢弃。
+        /// </summary>
+        public LogLevel LogLevel
+        {
+            get
+            {
+                return m_LogLevel;
+            }
+            set
+            {
+                m_LogLevel = value;
+                m_LogHelper.SetLogLevel(value);
+            }
+        }
+
+        /// <summary>
         /// 获取或设置编辑器资源辅助器。
         /// </summary>
         public IResourceManager EditorResourceHelper
@@ -46,6 +65,7 @@ namespace UnityGameFramework.Runtime
         {
             base.Awake();
             m_LogHelper = new LogHelper();
+            m_LogHelper.SetLogLevel(m_LogLevel);
             Log.SetLogHelper(m_LogHelper);
             GameFrameworkEntry.GetModule<IFileSystemManager>().AddFileLoaderAgentHelper(new DefaultFileLoaderAgentHelper());
             GameFrameworkEntry.GetModule<ILocalstorageManager>().SetLocalstorageHelper(new SqlitestorageHelper());

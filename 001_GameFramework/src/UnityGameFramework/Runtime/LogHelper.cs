@@ -26,8 +26,7 @@ namespace UnityGameFramework.Runtime
         }
         public void Log(LogLevel level, object message)
         {
-            // Levels below m_Level are dropped; before SetLogLevel, m_Level holds the enum
-            // default.
+            // Levels below m_Level are dropped.
             if (level < m_Level)
             {
                 return;
