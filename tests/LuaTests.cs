@@ -30,10 +30,8 @@ namespace Tests
             Debug.LogError("engine failure");
             Log.Warning("not an error");
 
-            string log = main.GetStringField("log");
-            Assert.Contains("Error framework failure;", log);
-            Assert.Contains("Error engine failure;", log);
-            Assert.DoesNotContain("not an error", log);
+            // Each error reaches Lua once: the framework's own, and the engine's with its stack trace (empty here).
+            Assert.Equal("Error framework failure;Error engine failure;", main.GetStringField("log"));
         }
 
         [Fact]

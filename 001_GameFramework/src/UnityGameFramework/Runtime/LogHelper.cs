@@ -10,6 +10,7 @@ namespace UnityGameFramework.Runtime
         private LuaComponent lua;
         private LogLevel m_Level;
         private bool isSubmit = true;
+        private bool isLogging;
         public LogHelper()
         {
             // Stays subscribed until Shutdown is called.
@@ -48,7 +49,10 @@ namespace UnityGameFramework.Runtime
 
                 case LogLevel.Error:
                 case LogLevel.Fatal:
+                    // The engine hands this error back to onLogMessageReceived, which skips it.
+                    isLogging = true;
                     UnityEngine.Debug.LogError(message.ToString());
+                    isLogging = false;
                     // The lookup is retried on every error until the component exists, and Lua is
                     // called only once it reports initialization.
                     if (lua == null)
@@ -76,7 +80,7 @@ namespace UnityGameFramework.Runtime
 
         void onLogMessageReceived(string logMessage, string stackTrace, LogType logType)
         {
-            if (logType == LogType.Error || logType == LogType.Exception)
+            if (!isLogging && (logType == LogType.Error || logType == LogType.Exception))
             {
                 // Unity errors and exceptions come back as Fatal, with message and stack trace
                 // joined without a separator.
