@@ -46,6 +46,8 @@ namespace Tests
             Assert.Equal(new[] { m_Items[1] }, Query("Item&tag=Gift"));
             Assert.Equal(new[] { m_Items[1] }, Query("UI>name=Item&tag=Gift&layer=0"));
             Assert.Equal(new[] { m_Items[1] }, Query("Label-"));
+            // The first Item has no Label below it; the step it took is not lost for its siblings.
+            Assert.Empty(Query("Item>Label"));
             Assert.Equal(new[] { "Game Framework", "UI" }, Query("").Select(go => go.name));
 
             GameObject copy = Object.Instantiate(m_Label, m_Panel.transform);

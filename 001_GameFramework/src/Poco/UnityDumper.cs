@@ -39,11 +39,10 @@ namespace Poco
                         continue;
                     }
 
-                    // The condition list is consumed in place, so a match ends the scan of this
-                    // scene's roots.
+                    // Only the first match is kept, so a match ends the search.
                     if (FindGameObject(root.transform, conditions, children))
                     {
-                        break;
+                        return;
                     }
                 }
             }
@@ -55,11 +54,13 @@ namespace Poco
         }
 
         /// <summary>
-        /// Walks the hierarchy depth-first and consumes matched steps from the shared condition
-        /// list in place. Returns true once a match has been added to result.
+        /// Walks the hierarchy depth-first and consumes matched steps from its own copy of the
+        /// condition list, so a failed branch leaves the steps whole for the next one. Returns true
+        /// once a match has been added to result.
         /// </summary>
         bool FindGameObject(Transform root, List<string> condition, List<AbstractNode> result)
         {
+            condition = new List<string>(condition);
             // A hidden object cuts off its whole subtree, so nothing below it can match.
             if (!GameObjectVisible(root))
                 return false;
