@@ -59,9 +59,9 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(2, 1, "13000900C802006162020001000A0002001400")]
-        [InlineData(4, 0, "000000190009C8000000026162000000020001000A00020014")]
-        public void LuaProtocolFramesByHeaderLengthByteOrderAndLengthFields(int lengths, int littleEndian, string frame)
+        [InlineData(2, 1, "13000900C802006162020001000A0002001400", "12000A000000C03F020001000A0002001400")]
+        [InlineData(4, 0, "000000190009C8000000026162000000020001000A00020014", "00000016000A3FC00000000000020001000A00020014")]
+        public void LuaProtocolFramesByHeaderLengthByteOrderAndLengthFields(int lengths, int littleEndian, string frame, string floatAndMapFrame)
         {
             LuaTable framing = GameEntry.GetComponent<LuaComponent>().Require<LuaFunction>("Framing").Invoke<LuaTable>(lengths, littleEndian);
             NetworkChannelLuaHelper helper = new NetworkChannelLuaHelper(framing.GetTable<LuaTable>("module"));
@@ -78,6 +78,13 @@ namespace Tests
 
             // A frame that ends inside the string: its length is checked against what is left.
             Assert.Throws<InvalidDataException>(() => helper.DeserializePacket(new MemoryStream(body, 0, 2 + 1 + lengths + 1, false, true), out customErrorData));
+
+            // A float follows the byte order; a map is written as its count and its pairs.
+            bytes = helper.Serialize(new NetworkChannelLuaHelper.LuaPacket(10, framing.GetTable<LuaTable>("floatAndMap")));
+            Assert.Equal(floatAndMapFrame, Convert.ToHexString(bytes));
+            body = bytes.Skip(lengths).ToArray();
+            packet = (NetworkChannelLuaHelper.LuaPacket)helper.DeserializePacket(new MemoryStream(body, 0, body.Length, false, true), out customErrorData);
+            Assert.Equal("{f=1.5,m={1=10,2=20}}", Describe(packet.strustData));
         }
 
         [Fact]

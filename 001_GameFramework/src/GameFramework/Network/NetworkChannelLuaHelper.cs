@@ -497,7 +497,7 @@ namespace GameFramework.Network
         {
             float value = BitConverter.ToSingle(stream.GetBuffer(), readBufferIndex);
             readBufferIndex += 4;
-            return value;
+            return isLittleEndian ? value : BitConverter.Int32BitsToSingle(IPAddress.NetworkToHostOrder(BitConverter.SingleToInt32Bits(value)));
         }
 
         private uint readUInt(ref MemoryStream stream)
@@ -636,8 +636,58 @@ namespace GameFramework.Network
                             writeLuaTable(pair.Value as LuaTable, prop.strust);
                         }
                         break;
+                    case "map":
+                        var map = (source as LuaTable).ToDictTable();
+                        if (mapLength == 2) { writeShort(Convert.ToInt16(map.Count)); }
+                        if (mapLength == 4) { writeInt(map.Count); }
+                        foreach (DictionaryEntry pair in map)
+                        {
+                            writeBaseType(pair.Key, prop.keyType);
+                            if (!writeBaseType(pair.Value, prop.valueType)) { writeLuaTable(pair.Value as LuaTable, prop.strust); }
+                        }
+                        break;
                 }
             }
+        }
+
+        private bool writeBaseType(object source, string type)
+        {
+            switch (type)
+            {
+                case "float":
+                    writeFloat(Convert.ToSingle(source));
+                    break;
+                case "int":
+                    writeInt(Convert.ToInt32(source));
+                    break;
+                case "uint":
+                    writeUint(Convert.ToUInt32(source));
+                    break;
+                case "short":
+                    writeShort(Convert.ToInt16(source));
+                    break;
+                case "ushort":
+                    writeUshort(Convert.ToUInt16(source));
+                    break;
+                case "long":
+                    writeLong(Convert.ToInt64(source));
+                    break;
+                case "ulong":
+                    writeUlong(Convert.ToUInt64(source));
+                    break;
+                case "char":
+                    writeByte(Convert.ToByte(source));
+                    break;
+                case "byte":
+                    writeSByte(Convert.ToSByte(source));
+                    break;
+                case "string":
+                    writeString(source.ToString());
+                    break;
+                default:
+                    return false;
+            }
+            return true;
         }
 
         private void writeByte(byte value)
@@ -661,7 +711,7 @@ namespace GameFramework.Network
 
         private void writeFloat(float value)
         {
-            byte[] writeData = BitConverter.GetBytes(value);
+            byte[] writeData = BitConverter.GetBytes(isLittleEndian ? BitConverter.SingleToInt32Bits(value) : IPAddress.HostToNetworkOrder(BitConverter.SingleToInt32Bits(value)));
             Buffer.BlockCopy(writeData, 0, writeBuffer, writeBufferIndex, INT_LENGTH);
             writeBufferIndex += INT_LENGTH;
         }
