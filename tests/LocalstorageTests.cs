@@ -21,7 +21,7 @@ namespace Tests
             m_Storage.ConnectSuccessEventHandler += (sender, e) => m_Events.Add("success");
             m_Storage.ConnectFaildEventHandler += (sender, e) => m_Events.Add("faild " + e.Message);
             m_Lua = Main.GetLuaState();
-            m_Lua.DoString("ann = { id = 1, name = 'ann' } bob = { id = 2, name = 'bob' } cat = { name = 'cat' } quote = { name = \"it's\" } drop = { name = \"'); drop table users; --\" }");
+            m_Lua.DoString("ann = { id = 1, name = 'ann' } bob = { id = 2, name = 'bob' } cat = { name = 'cat' } quote = { name = \"it's\" } drop = { name = \"'); drop table users; --\" } odd = { name = 'a \"b\" \\\\ c\\nd' }");
         }
 
         public override void Dispose()
@@ -60,6 +60,12 @@ namespace Tests
             m_Storage.Insert("users", m_Lua.GetTable("drop"));
             m_Storage.Update("users", "name = 'it''s'", m_Lua.GetTable("drop"));
             Assert.Equal(new[] { "{{name=\"'); drop table users; --\"},{name=\"'); drop table users; --\"}}" }, m_Storage.Select<string>("select * from users"));
+
+            // Quotes, backslashes and line breaks come back as Lua reads them.
+            m_Storage.Insert("users", m_Lua.GetTable("odd"));
+            m_Lua.DoString("rows = " + m_Storage.Select<string>("select * from users")[0]);
+            m_Lua.DoString("same = rows[3].name == odd.name");
+            Assert.Equal(true, m_Lua["same"]);
             m_Storage.Close();
         }
     }

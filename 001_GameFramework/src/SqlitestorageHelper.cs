@@ -84,7 +84,7 @@ public class SqlitestorageHelper : ILocalstorageHelper
                 result += "{";
                 for (int i = 0; i < names.Length; i++)
                 {
-                    result += names[i] + "=\"" + reader[names[i]].ToString() + "\",";
+                    result += names[i] + "=\"" + EscapeLuaString(reader[names[i]]) + "\",";
                 }
                 result = result.TrimEnd(',') + "},";
             }
@@ -152,5 +152,10 @@ public class SqlitestorageHelper : ILocalstorageHelper
     private static string EscapeValue(object value)
     {
         return Convert.ToString(value).Replace("'", "''");
+    }
+
+    private static string EscapeLuaString(object value)
+    {
+        return Convert.ToString(value).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r");
     }
 }
