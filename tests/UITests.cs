@@ -202,6 +202,12 @@ namespace Tests
             Scene.Run(2, 0.1f);
             system.GetParticles(live);
             Assert.Equal(8.75f, live[0].position.x);
+
+            // Destroying the view releases its render texture.
+            RenderTexture texture = camera.targetTexture;
+            UnityEngine.Object.Destroy(view);
+            Scene.Run(2);
+            Assert.True(texture == null);
         }
     }
 }

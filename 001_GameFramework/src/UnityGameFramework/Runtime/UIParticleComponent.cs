@@ -63,6 +63,7 @@ namespace UnityGameFramework.Runtime
         void OnDestroy()
         {
             GameObject.Destroy(effectCamera.gameObject);
+            GameObject.Destroy(renderTexture);
             renderTexture = null;
         }
     }
