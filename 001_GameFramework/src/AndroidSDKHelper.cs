@@ -260,7 +260,7 @@ public class AndroidSDKHelper : ISDKHelper
 
     public string GetMachineCode()
     {
-        string deviceId = SystemInfo.deviceUniqueIdentifier;
+        string deviceId = null;
         try
         {
             deviceId = androidContext.Call<AndroidJavaObject>("getSystemService", new object[] { "phone" }).Call<string>("getDeviceId", new object[] { });

@@ -144,7 +144,7 @@ public class WindowsSDKHelper : ISDKHelper
         ofn.initialDir = Application.streamingAssetsPath.Replace('/', '\\');//默认路径
         ofn.title = "Choose Image";
         ofn.flags = 0x00080000 | 0x00001000 | 0x00000800 | 0x00000008;
-        if (OpenFileDialog.GetSaveFileName(ofn))
+        if (OpenFileDialog.GetOpenFileName(ofn))
         {
             string path = CopyImage(ofn.file);
             Debug.Log("select image path:" + path);

@@ -452,7 +452,7 @@ namespace GameFramework.Network {
 		private int readByte(ref System.IO.MemoryStream stream) {
 			byte value = stream.GetBuffer()[readBufferIndex];
 			readBufferIndex += 1;
-			return isLittleEndian ? value : IPAddress.NetworkToHostOrder((short)value); ;
+			return value;
 		}
 
 		private byte[] readBytes(ref System.IO.MemoryStream stream, int length) {
