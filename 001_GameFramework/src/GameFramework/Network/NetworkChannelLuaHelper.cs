@@ -201,39 +201,39 @@ namespace GameFramework.Network
                 writeBufferIndex = 0;
 
                 // 预留包大小信息的空间
-                if (packetHeaderLength == 2) { writeShort(SHORT_LENGTH); }
-                if (packetHeaderLength == 4) { writeInt(INT_LENGTH); }
+                if (packetHeaderLength == SHORT_LENGTH) { writeShort(SHORT_LENGTH); }
+                if (packetHeaderLength == INT_LENGTH) { writeInt(INT_LENGTH); }
                 // 预留命令ID的空间
-                if (commandLength == 2) { writeShort(SHORT_LENGTH); }
-                if (commandLength == 4) { writeInt(INT_LENGTH); }
+                if (commandLength == SHORT_LENGTH) { writeShort(SHORT_LENGTH); }
+                if (commandLength == INT_LENGTH) { writeInt(INT_LENGTH); }
                 writeLuaTable(luaPacket.strust, strust);
                 #region 包头包含包体的大小
-                if (packetHeaderLength == 2)
+                if (packetHeaderLength == SHORT_LENGTH)
                 {
                     headerBytes = BitConverter.GetBytes(isLittleEndian ? Convert.ToInt16(writeBufferIndex) : IPAddress.HostToNetworkOrder(Convert.ToInt16(writeBufferIndex)));
                     Buffer.BlockCopy(headerBytes, 0, writeBuffer, 0, headerBytes.Length);
                 }
-                else if (packetHeaderLength == 4)
+                else if (packetHeaderLength == INT_LENGTH)
                 {
                     headerBytes = BitConverter.GetBytes(isLittleEndian ? writeBufferIndex : IPAddress.HostToNetworkOrder(writeBufferIndex));
                     Buffer.BlockCopy(headerBytes, 0, writeBuffer, 0, headerBytes.Length);
                 }
                 #endregion
                 #region 写入命令ID
-                if (commandLength == 2)
+                if (commandLength == SHORT_LENGTH)
                 {
                     headerBytes = BitConverter.GetBytes(isLittleEndian ? Convert.ToInt16(luaPacket.Id) : IPAddress.HostToNetworkOrder(Convert.ToInt16(luaPacket.Id)));
                     Buffer.BlockCopy(headerBytes, 0, writeBuffer, packetHeaderLength, headerBytes.Length);
                 }
-                else if (commandLength == 4)
+                else if (commandLength == INT_LENGTH)
                 {
                     headerBytes = BitConverter.GetBytes(isLittleEndian ? luaPacket.Id : IPAddress.HostToNetworkOrder(luaPacket.Id));
                     Buffer.BlockCopy(headerBytes, 0, writeBuffer, packetHeaderLength, headerBytes.Length);
                 }
                 #endregion
-                byte[] readBuffer = new byte[writeBufferIndex];
-                Buffer.BlockCopy(writeBuffer, 0, readBuffer, 0, readBuffer.Length);
-                return readBuffer;
+                byte[] bytes = new byte[writeBufferIndex];
+                Buffer.BlockCopy(writeBuffer, 0, bytes, 0, bytes.Length);
+                return bytes;
             }
 
             Log.Warning("没找到需要序列化消息的格式 Id = {0}", luaPacket.Id);
@@ -245,13 +245,13 @@ namespace GameFramework.Network
             customErrorData = null;
             int length = 0;
             readBufferIndex = 0;
-            if (packetHeaderLength == 2)
+            if (packetHeaderLength == SHORT_LENGTH)
             {
-                length = readShort(ref source) - 2;
+                length = readShort(ref source) - SHORT_LENGTH;
             }
-            else if (packetHeaderLength == 4)
+            else if (packetHeaderLength == INT_LENGTH)
             {
-                length = readInt(ref source) - 4;
+                length = readInt(ref source) - INT_LENGTH;
             }
 
             return new PacketHeader { PacketLength = length };
@@ -262,11 +262,11 @@ namespace GameFramework.Network
             customErrorData = null;
             int id = 0; // 命令ID
             readBufferIndex = 0;
-            if (commandLength == 2)
+            if (commandLength == SHORT_LENGTH)
             {
                 id = readShort(ref source);
             }
-            else if (commandLength == 4)
+            else if (commandLength == INT_LENGTH)
             {
                 id = readInt(ref source);
             }
@@ -406,45 +406,45 @@ namespace GameFramework.Network
         private Dictionary<object, object> readDictionary(ref MemoryStream data, List<DataFormat> strust)
         {
             int length;
-            string source = "";
+            string fieldName = "";
             Dictionary<object, object> dic = new Dictionary<object, object>();
             foreach (DataFormat item in strust)
             {
-                source = item.name;
+                fieldName = item.name;
                 switch (item.type)
                 {
                     case "float":
-                        dic[source] = readFloat(ref data);
+                        dic[fieldName] = readFloat(ref data);
                         break;
                     case "int":
-                        dic[source] = readInt(ref data);
+                        dic[fieldName] = readInt(ref data);
                         break;
                     case "uint":
-                        dic[source] = readUInt(ref data);
+                        dic[fieldName] = readUInt(ref data);
                         break;
                     case "short":
-                        dic[source] = readShort(ref data);
+                        dic[fieldName] = readShort(ref data);
                         break;
                     case "ushort":
-                        dic[source] = readUShort(ref data);
+                        dic[fieldName] = readUShort(ref data);
                         break;
                     case "long":
-                        dic[source] = readLong(ref data);
+                        dic[fieldName] = readLong(ref data);
                         break;
                     case "ulong":
-                        dic[source] = readULong(ref data);
+                        dic[fieldName] = readULong(ref data);
                         break;
                     case "char":
-                        dic[source] = readByte(ref data);
+                        dic[fieldName] = readByte(ref data);
                         break;
                     case "byte":
-                        dic[source] = readSByte(ref data);
+                        dic[fieldName] = readSByte(ref data);
                         break;
                     case "binary":
-                        dic[source] = readBytes(ref data);
+                        dic[fieldName] = readBytes(ref data);
                         break;
                     case "string":
-                        dic[source] = readString(ref data);
+                        dic[fieldName] = readString(ref data);
                         break;
                     case "array":
                         Dictionary<int, Dictionary<object, object>> arrayList = new Dictionary<int, Dictionary<object, object>>();
@@ -452,24 +452,24 @@ namespace GameFramework.Network
                         {
                             arrayList.Add(i + 1, readDictionary(ref data, item.strust));
                         }
-                        dic[source] = arrayList;
+                        dic[fieldName] = arrayList;
                         break;
                     case "vector":
                         length = 0;
-                        if (mapLength == 2) { length = readShort(ref data); }
-                        if (mapLength == 4) { length = Convert.ToInt32(readUInt(ref data)); }
+                        if (mapLength == SHORT_LENGTH) { length = readShort(ref data); }
+                        if (mapLength == INT_LENGTH) { length = Convert.ToInt32(readUInt(ref data)); }
                         if (length > 0) { checkReadLength(data, length); }
                         Dictionary<int, Dictionary<object, object>> vectorList = new Dictionary<int, Dictionary<object, object>>();
                         for (int i = 0; i < length; i++)
                         {
                             vectorList.Add(i + 1, readDictionary(ref data, item.strust));
                         }
-                        dic[source] = vectorList;
+                        dic[fieldName] = vectorList;
                         break;
                     case "map":
                         length = 0;
-                        if (mapLength == 2) { length = readShort(ref data); }
-                        if (mapLength == 4) { length = Convert.ToInt32(readUInt(ref data)); }
+                        if (mapLength == SHORT_LENGTH) { length = readShort(ref data); }
+                        if (mapLength == INT_LENGTH) { length = Convert.ToInt32(readUInt(ref data)); }
                         if (length > 0) { checkReadLength(data, length); }
                         Dictionary<object, object> mapDic = new Dictionary<object, object>();
                         for (int i = 0; i < length; i++)
@@ -479,7 +479,7 @@ namespace GameFramework.Network
                             if (mapValue == null) { mapDic.Add(mapKey, readDictionary(ref data, item.strust)); }
                             else { mapDic.Add(mapKey, mapValue); }
                         }
-                        dic[source] = mapDic;
+                        dic[fieldName] = mapDic;
                         break;
                 }
             }
@@ -489,63 +489,63 @@ namespace GameFramework.Network
         private int readInt(ref MemoryStream stream)
         {
             int value = BitConverter.ToInt32(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 4;
+            readBufferIndex += INT_LENGTH;
             return isLittleEndian ? value : IPAddress.NetworkToHostOrder(value);
         }
 
         private float readFloat(ref MemoryStream stream)
         {
             float value = BitConverter.ToSingle(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 4;
+            readBufferIndex += INT_LENGTH;
             return isLittleEndian ? value : BitConverter.Int32BitsToSingle(IPAddress.NetworkToHostOrder(BitConverter.SingleToInt32Bits(value)));
         }
 
         private uint readUInt(ref MemoryStream stream)
         {
             uint value = BitConverter.ToUInt32(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 4;
+            readBufferIndex += INT_LENGTH;
             return isLittleEndian ? value : (uint)IPAddress.NetworkToHostOrder((int)value);
         }
 
         private short readShort(ref MemoryStream stream)
         {
             short value = BitConverter.ToInt16(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 2;
+            readBufferIndex += SHORT_LENGTH;
             return isLittleEndian ? value : IPAddress.NetworkToHostOrder(value);
         }
 
         private ushort readUShort(ref MemoryStream stream)
         {
             ushort value = BitConverter.ToUInt16(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 2;
+            readBufferIndex += SHORT_LENGTH;
             return isLittleEndian ? value : (ushort)IPAddress.NetworkToHostOrder((short)value);
         }
 
         private long readLong(ref MemoryStream stream)
         {
             long value = BitConverter.ToInt64(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 8;
+            readBufferIndex += LONG_LENGTH;
             return isLittleEndian ? value : IPAddress.NetworkToHostOrder(value);
         }
 
         private ulong readULong(ref MemoryStream stream)
         {
             ulong value = BitConverter.ToUInt64(stream.GetBuffer(), readBufferIndex);
-            readBufferIndex += 8;
+            readBufferIndex += LONG_LENGTH;
             return isLittleEndian ? value : (ulong)IPAddress.NetworkToHostOrder((long)value);
         }
 
         private int readByte(ref MemoryStream stream)
         {
             byte value = stream.GetBuffer()[readBufferIndex];
-            readBufferIndex += 1;
+            readBufferIndex += BYTE_LENGTH;
             return value;
         }
 
         private int readSByte(ref MemoryStream stream)
         {
             sbyte value = ((sbyte)stream.GetBuffer()[readBufferIndex]);
-            readBufferIndex += 1;
+            readBufferIndex += BYTE_LENGTH;
             return value;
         }
 
@@ -562,8 +562,8 @@ namespace GameFramework.Network
         private string readString(ref MemoryStream stream)
         {
             int length = 0;
-            if (stringLength == 2) { length = readShort(ref stream); }
-            if (stringLength == 4) { length = readInt(ref stream); }
+            if (stringLength == SHORT_LENGTH) { length = readShort(ref stream); }
+            if (stringLength == INT_LENGTH) { length = readInt(ref stream); }
             checkReadLength(stream, length);
             string value = Encoding.UTF8.GetString(stream.GetBuffer(), readBufferIndex, length);
             readBufferIndex += length;
@@ -628,8 +628,8 @@ namespace GameFramework.Network
                         break;
                     case "vector":
                         int length = (source as LuaTable).Length;
-                        if (mapLength == 2) { writeShort(Convert.ToInt16(length)); }
-                        if (mapLength == 4) { writeInt(length); }
+                        if (mapLength == SHORT_LENGTH) { writeShort(Convert.ToInt16(length)); }
+                        if (mapLength == INT_LENGTH) { writeInt(length); }
                         var vector = (source as LuaTable).ToDictTable();
                         foreach (DictionaryEntry pair in vector)
                         {
@@ -638,8 +638,8 @@ namespace GameFramework.Network
                         break;
                     case "map":
                         var map = (source as LuaTable).ToDictTable();
-                        if (mapLength == 2) { writeShort(Convert.ToInt16(map.Count)); }
-                        if (mapLength == 4) { writeInt(map.Count); }
+                        if (mapLength == SHORT_LENGTH) { writeShort(Convert.ToInt16(map.Count)); }
+                        if (mapLength == INT_LENGTH) { writeInt(map.Count); }
                         foreach (DictionaryEntry pair in map)
                         {
                             writeBaseType(pair.Key, prop.keyType);
@@ -756,8 +756,8 @@ namespace GameFramework.Network
         {
             byte[] writeData = Encoding.UTF8.GetBytes(value);
             int length = writeData.Length;
-            if (stringLength == 2) { writeShort(Convert.ToInt16(length)); }
-            if (stringLength == 4) { writeInt(length); }
+            if (stringLength == SHORT_LENGTH) { writeShort(Convert.ToInt16(length)); }
+            if (stringLength == INT_LENGTH) { writeInt(length); }
             Buffer.BlockCopy(writeData, 0, writeBuffer, writeBufferIndex, writeData.Length);
             writeBufferIndex += writeData.Length;
         }

@@ -194,8 +194,8 @@ namespace GameFramework.Network {
 		/// The binder admits only primitives, string, decimal, DateTime, and arrays or List&lt;&gt;
 		/// of those. Any other type throws SerializationException.
 		/// </summary>
-		public object BytesToObject(byte[] Bytes) {
-			using (System.IO.MemoryStream ms = new System.IO.MemoryStream(Bytes)) {
+		public object BytesToObject(byte[] bytes) {
+			using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes)) {
 				BinaryFormatter formatter = new BinaryFormatter();
 				formatter.Binder = new SafeTypeBinder();
 				return formatter.Deserialize(ms);
@@ -240,32 +240,32 @@ namespace GameFramework.Network {
 				
 				// Placeholders that only reserve room. Both header fields are overwritten below
 				// once the total length is known.
-				if (packetHeaderLength == 2) { writeShort(2); }
-				else if (packetHeaderLength == 4) { writeInt(4); }
+				if (packetHeaderLength == SHORT_LENGTH) { writeShort(SHORT_LENGTH); }
+				else if (packetHeaderLength == INT_LENGTH) { writeInt(INT_LENGTH); }
 
-				if (commandLength == 2) { writeShort(2); }
-				else if (commandLength == 4) { writeInt(4); }
+				if (commandLength == SHORT_LENGTH) { writeShort(SHORT_LENGTH); }
+				else if (commandLength == INT_LENGTH) { writeInt(INT_LENGTH); }
 
 				// A null buffer produces a frame holding only the headers.
 				writeBytes(luaPacket.buffer);
 
-				if (packetHeaderLength == 2) {
+				if (packetHeaderLength == SHORT_LENGTH) {
 					headerBytes = BitConverter.GetBytes(isLittleEndian ? Convert.ToInt16(writeBufferIndex) : IPAddress.HostToNetworkOrder(Convert.ToInt16(writeBufferIndex)));
 					Buffer.BlockCopy(headerBytes, 0, writeBuffer, 0, headerBytes.Length);
 				}
-				else if (packetHeaderLength == 4) {
+				else if (packetHeaderLength == INT_LENGTH) {
 					headerBytes = BitConverter.GetBytes(isLittleEndian ? writeBufferIndex : IPAddress.HostToNetworkOrder(writeBufferIndex));
 					Buffer.BlockCopy(headerBytes, 0, writeBuffer, 0, headerBytes.Length);
 				}
 
 
-				if (commandLength == 2) {
+				if (commandLength == SHORT_LENGTH) {
 					// A 2-byte command field needs an id from -32768 to 32767, or Convert.ToInt16
 					// throws OverflowException.
 					headerBytes = BitConverter.GetBytes(isLittleEndian ? Convert.ToInt16(luaPacket.Id) : IPAddress.HostToNetworkOrder(Convert.ToInt16(luaPacket.Id)));
 					Buffer.BlockCopy(headerBytes, 0, writeBuffer, packetHeaderLength, headerBytes.Length);
 				}
-				else if (commandLength == 4) {
+				else if (commandLength == INT_LENGTH) {
 					headerBytes = BitConverter.GetBytes(isLittleEndian ? luaPacket.Id : IPAddress.HostToNetworkOrder(luaPacket.Id));
 					Buffer.BlockCopy(headerBytes, 0, writeBuffer, packetHeaderLength, headerBytes.Length);
 				}
@@ -291,18 +291,16 @@ namespace GameFramework.Network {
 			int packetLength = 0;
 			readBufferIndex = 0;
 
-			if (packetHeaderLength == 2) {
-				packetLength = readShort(ref source) - 2;
+			if (packetHeaderLength == SHORT_LENGTH) {
+				packetLength = readShort(ref source) - SHORT_LENGTH;
 			}
-			else if (packetHeaderLength == 4) {
-				packetLength = readInt(ref source) - 4;
+			else if (packetHeaderLength == INT_LENGTH) {
+				packetLength = readInt(ref source) - INT_LENGTH;
 			}
 
-			PacketHeader packetHeader = new PacketHeader {
+			return new PacketHeader {
 				PacketLength = packetLength
 			};
-
-			return packetHeader;
 		}
 
 		/// <summary>
@@ -315,9 +313,9 @@ namespace GameFramework.Network {
 			readBufferIndex = 0;
 
 			//取出包头 包Id
-			if (commandLength == 2) {
+			if (commandLength == SHORT_LENGTH) {
 				id = readShort(ref source);
-			} else if(commandLength == 4) {
+			} else if(commandLength == INT_LENGTH) {
 				id = readInt(ref source);
 			}
 
@@ -451,7 +449,7 @@ namespace GameFramework.Network {
 
 		private int readByte(ref System.IO.MemoryStream stream) {
 			byte value = stream.GetBuffer()[readBufferIndex];
-			readBufferIndex += 1;
+			readBufferIndex += BYTE_LENGTH;
 			return value;
 		}
 
@@ -468,10 +466,10 @@ namespace GameFramework.Network {
 		/// </summary>
 		private string readString(ref System.IO.MemoryStream stream) {
 			int length = 0;
-			if (stringLength == 2) {
+			if (stringLength == SHORT_LENGTH) {
 				length = readShort(ref stream);
 			}
-			if (stringLength == 4) {
+			if (stringLength == INT_LENGTH) {
 				length = readInt(ref stream);
 			}
 			string value = System.Text.Encoding.UTF8.GetString(stream.GetBuffer(), readBufferIndex, length);
@@ -480,20 +478,20 @@ namespace GameFramework.Network {
 		}
 
 		private void writeByte (byte value) {
-			Buffer.BlockCopy(new byte[] {value}, 0, writeBuffer, this.writeBufferIndex, 1);
-			writeBufferIndex += 1;
+			Buffer.BlockCopy(new byte[] {value}, 0, writeBuffer, this.writeBufferIndex, BYTE_LENGTH);
+			writeBufferIndex += BYTE_LENGTH;
 		}
 
 		/// <summary>
 		/// Written in host order; isLittleEndian is ignored.
 		/// </summary>
 		private void writeFloat (float value) {
-			Buffer.BlockCopy(BitConverter.GetBytes(value), 0, writeBuffer, this.writeBufferIndex, 4);
-			writeBufferIndex += BYTE_LENGTH * 4;
+			Buffer.BlockCopy(BitConverter.GetBytes(value), 0, writeBuffer, this.writeBufferIndex, INT_LENGTH);
+			writeBufferIndex += INT_LENGTH;
 		}
 
 		private void writeShort (short value) {
-			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, SHORT_LENGTH);
 			writeBufferIndex += SHORT_LENGTH;
 		}
 
@@ -502,7 +500,7 @@ namespace GameFramework.Network {
 		}
 
 		private void writeInt(int value) {
-			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, 4);
+			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, INT_LENGTH);
 			writeBufferIndex += INT_LENGTH;
 		}
 
@@ -511,7 +509,7 @@ namespace GameFramework.Network {
 		}
 
 		private void writeLong (long value) {
-			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, 8); 
+			Buffer.BlockCopy(BitConverter.GetBytes(isLittleEndian ? value : IPAddress.HostToNetworkOrder(value)), 0, writeBuffer, this.writeBufferIndex, LONG_LENGTH); 
 			writeBufferIndex += LONG_LENGTH;
 		}
 
@@ -536,10 +534,10 @@ namespace GameFramework.Network {
 			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(value);
 			var length = bytes.Length;
 
-			if (stringLength == 2) {
+			if (stringLength == SHORT_LENGTH) {
 				writeShort(Convert.ToInt16(length));
 			}
-			if (stringLength == 4) {
+			if (stringLength == INT_LENGTH) {
 				writeInt(length);
 			}
 	
