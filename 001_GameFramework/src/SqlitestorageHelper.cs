@@ -89,8 +89,7 @@ public class SqlitestorageHelper : ILocalstorageHelper
                 result = result.TrimEnd(',') + "},";
             }
 
-            var TResult = result.TrimEnd(',') + "}";
-            return new T[] { (T)(object)TResult };
+            return new T[] { (T)(object)(result.TrimEnd(',') + "}") };
         }
     }
 
@@ -123,25 +122,25 @@ public class SqlitestorageHelper : ILocalstorageHelper
     public string InsertLuaTable(object Data)
     {
         LuaTable table = Data as LuaTable;
-        string Key = "";
-        string Value = "";
+        string keys = "";
+        string values = "";
         foreach (DictionaryEntry item in table.ToDictTable())
         {
-            Key += "`" + EscapeKey(item.Key) + "`,";
-            Value += "'" + EscapeValue(item.Value) + "',";
+            keys += "`" + EscapeKey(item.Key) + "`,";
+            values += "'" + EscapeValue(item.Value) + "',";
         }
-        return "(" + Key.TrimEnd(',') + ")" + "values" + "(" + Value.TrimEnd(',') + ")";
+        return "(" + keys.TrimEnd(',') + ")" + "values" + "(" + values.TrimEnd(',') + ")";
     }
 
     public string UpdateLuaTable(object Data)
     {
         LuaTable table = Data as LuaTable;
-        string KeyValue = "";
+        string assignments = "";
         foreach (DictionaryEntry item in table.ToDictTable())
         {
-            KeyValue += "`" + EscapeKey(item.Key) + "`='" + EscapeValue(item.Value) + "',";
+            assignments += "`" + EscapeKey(item.Key) + "`='" + EscapeValue(item.Value) + "',";
         }
-        return KeyValue.TrimEnd(',');
+        return assignments.TrimEnd(',');
     }
 
     private static string EscapeKey(object key)

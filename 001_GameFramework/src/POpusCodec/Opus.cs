@@ -118,8 +118,7 @@ namespace POpusCodec
 			m_AudioClip = null;
 			IsRecording = false;
 
-			byte[] data = encodeClip(allData);
-			return data;
+			return encodeClip(allData);
 		}
 
 		public byte[] encodeClip(float[] data)

@@ -76,8 +76,7 @@ namespace Poco
             else
             {
                 //去掉末尾的index
-                var m = indexRegex.Replace(curCondition.TrimEnd('-'), "");
-                curCondition = m;
+                curCondition = indexRegex.Replace(curCondition.TrimEnd('-'), "");
             }
 
             if (curCondition == root.name) //匹配名称
@@ -108,30 +107,30 @@ namespace Poco
                     var index = indexRegex.Match(childCond).Value;
                     if (!string.IsNullOrEmpty(index))
                     {
-                        int i2 = Convert.ToInt32(index.Replace("[", "").Replace("]", ""));
-                        var cn = childCond.Replace(index, "");
-                        var cl = new List<Transform>();
+                        int childIndex = Convert.ToInt32(index.Replace("[", "").Replace("]", ""));
+                        var childName = childCond.Replace(index, "");
+                        var namedChildren = new List<Transform>();
                         for (int i = 0; i < root.childCount; i++)
                         {
 
 
-                            if (root.GetChild(i).name == cn)
+                            if (root.GetChild(i).name == childName)
                             {
-                                cl.Add(root.GetChild(i));
+                                namedChildren.Add(root.GetChild(i));
                             }
                         }
 
-                        if (cl.Count <= 0)
+                        if (namedChildren.Count <= 0)
                             return false;
                         if (condition.Count == 1)
                         {
-                            result.Add(new UnityNode(cl[i2].gameObject));
+                            result.Add(new UnityNode(namedChildren[childIndex].gameObject));
                             return true;
                         }
                         else
                         {
                             condition.RemoveAt(0);
-                            return FindGameObject(cl[i2], condition, result);
+                            return FindGameObject(namedChildren[childIndex], condition, result);
                         }
                     }
 

@@ -26,8 +26,6 @@ namespace UnityGameFramework.Custom
                 return null;
             }
 
-            Transform transform = gameObject.transform;
-            
             // Reuses a LoopItem already on the object, so a reused instance never gets a second
             // component.
             return gameObject.GetOrAddComponent<LoopItem>();

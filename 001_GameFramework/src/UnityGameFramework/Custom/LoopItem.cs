@@ -173,7 +173,7 @@ namespace UnityGameFramework.Custom
                     //判断是否需要进行导入到lua
                     if (GameFramework.Utility.LoopItemUtil.exportTolua.Contains(componentType))
                     {
-                        subtable.SetTable(component.GetType().Name, component);
+                        subtable.SetTable(componentType.Name, component);
                     }
                 }
                 // Releases only this C# handle. The Lua table stays reachable through the parent

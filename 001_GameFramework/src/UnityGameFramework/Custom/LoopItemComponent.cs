@@ -149,32 +149,32 @@ namespace UnityGameFramework.Custom
 
             // Builds the helper from m_LoopItemHelperTypeName. If this fails, the manager is left
             // with no helper.
-            LoopItemHelperBase LoopItemHelper = Helper.CreateHelper<LoopItemHelperBase>(m_LoopItemHelperTypeName, m_LoopItemHelper);
-            if (LoopItemHelper == null)
+            LoopItemHelperBase loopItemHelper = Helper.CreateHelper<LoopItemHelperBase>(m_LoopItemHelperTypeName, m_LoopItemHelper);
+            if (loopItemHelper == null)
             {
                 Log.Error("Can not create LoopItem helper.");
                 return;
             }
 
-            LoopItemHelper.name = string.Format("LoopItem Helper");
-            Transform transform = LoopItemHelper.transform;
+            loopItemHelper.name = "LoopItem Helper";
+            Transform transform = loopItemHelper.transform;
             // Keeps the helper object under this component at unit scale.
             transform.SetParent(this.transform);
             transform.localScale = Vector3.one;
 
-            m_LoopItemManager.SetLoopItemHelper(LoopItemHelper);
+            m_LoopItemManager.SetLoopItemHelper(loopItemHelper);
         }
 
         /// <summary>
         /// 显示循环加载实例。
         /// </summary>
         /// <param name="loopItemTemplate">循环加载模板对象。</param>
-        /// <param name="LoopItemAssetName">循环加载实例资源名称。</param>
+        /// <param name="loopItemAssetName">循环加载实例资源名称。</param>
         /// <param name="userData">用户自定义数据。</param>
         /// <returns>要加载的循环加载。</returns>
-        public ILoopItem ShowLoopItem(GameObject loopItemTemplate, string LoopItemAssetName, object userData)
+        public ILoopItem ShowLoopItem(GameObject loopItemTemplate, string loopItemAssetName, object userData)
         {
-            return m_LoopItemManager.ShowLoopItem(loopItemTemplate, LoopItemAssetName, userData);
+            return m_LoopItemManager.ShowLoopItem(loopItemTemplate, loopItemAssetName, userData);
         }
 
         /// <summary>

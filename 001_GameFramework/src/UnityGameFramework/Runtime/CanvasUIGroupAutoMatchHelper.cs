@@ -56,8 +56,8 @@ namespace UnityGameFramework.Runtime
         /// </summary>
         float CalculateRate()
         {
-            var temp = (float)Screen.width / (float)Screen.height;
-            rate = temp >= m_MaxRate ? 1 : temp <= m_MinRate ? 0 : rate;
+            var aspectRatio = (float)Screen.width / (float)Screen.height;
+            rate = aspectRatio >= m_MaxRate ? 1 : aspectRatio <= m_MinRate ? 0 : rate;
             return rate;
         }
     }

@@ -38,19 +38,19 @@ namespace UnityGameFramework.Runtime
             m_CanvasGroup = gameObject.GetOrAddComponent<CanvasGroup>();
 
             #region 本地化文字
-            LocalizationComponent locationComponent = GameEntry.GetComponent<LocalizationComponent>();
-            if (locationComponent != null)
+            LocalizationComponent localizationComponent = GameEntry.GetComponent<LocalizationComponent>();
+            if (localizationComponent != null)
             {
                 // Includes inactive children, so hidden labels are localized too.
-                Text[] tts = GetComponentsInChildren<Text>(true);
-                for (int i = 0; i < tts.Length; ++i)
+                Text[] texts = GetComponentsInChildren<Text>(true);
+                for (int i = 0; i < texts.Length; ++i)
                 {
-                    if (string.IsNullOrEmpty(tts[i].text)) continue;
+                    if (string.IsNullOrEmpty(texts[i].text)) continue;
 
                         // The label's current text is the localization key and is replaced by the
                         // result. This runs only in OnInit, so reopening the form does not
                         // translate it again.
-                        tts[i].text = locationComponent.GetString(tts[i].text);
+                        texts[i].text = localizationComponent.GetString(texts[i].text);
                 }
             }
             #endregion

@@ -17,12 +17,12 @@ namespace UnityGameFramework.Runtime
         private void Awake()
         {
 
-            var rtr = this.transform as RectTransform;
+            var rectTransform = this.transform as RectTransform;
             image = this.GetComponent<RawImage>();
             effectCamera = this.gameObject.GetOrAddComponent<Camera>();
             // Size is read once here and truncated, so a 200.6 by 100 rect gives a 200 by 100
             // texture; later resizes keep it.
-            renderTexture = new RenderTexture((int)rtr.sizeDelta.x, (int)rtr.sizeDelta.y, 24);
+            renderTexture = new RenderTexture((int)rectTransform.sizeDelta.x, (int)rectTransform.sizeDelta.y, 24);
             renderTexture.depth = 0;
             effectCamera.clearFlags = CameraClearFlags.SolidColor;
             effectCamera.backgroundColor = Color.clear;

@@ -23,10 +23,10 @@ namespace GameFramework.UI.Extension
             var toggleArr = transform.Find("Dropdown List/Viewport/Content").GetComponentsInChildren<Toggle>(false);
             for (int i = 0; i < toggleArr.Length; i++)
             {
-                var tmpTog = toggleArr[i];
-                tmpTog.onValueChanged.RemoveAllListeners();
-                tmpTog.isOn = false;
-                tmpTog.onValueChanged.AddListener(tog => OnSelectItemExt(tmpTog));
+                var toggle = toggleArr[i];
+                toggle.onValueChanged.RemoveAllListeners();
+                toggle.isOn = false;
+                toggle.onValueChanged.AddListener(isOn => OnSelectItemExt(toggle));
             }
             OnShowDropListHandler?.Invoke();
         }
@@ -43,7 +43,7 @@ namespace GameFramework.UI.Extension
                 return;
             }
             
-            int tmpValue = -1;
+            int selectedIndex = -1;
             Transform tf = toggle.transform;
             Transform parent = tf.parent;
             for (int i = 0; i < parent.childCount; i++)
@@ -51,23 +51,23 @@ namespace GameFramework.UI.Extension
                 if (parent.GetChild(i) == tf)
                 {
                     //减1 必须的 因为这里子物体 包含了一个 template 模板
-                    tmpValue = i - 1;
+                    selectedIndex = i - 1;
                     break;
                 }
             }
 
-            if (tmpValue < 0)
+            if (selectedIndex < 0)
             {
                 return;
             }
 
-            if (value == tmpValue && isAlwaysCallBack)
+            if (value == selectedIndex && isAlwaysCallBack)
             {
                 onValueChanged.Invoke(value);
             }
             else
             {
-                value = tmpValue;
+                value = selectedIndex;
             }
             //关闭列表
             Hide();
@@ -84,9 +84,9 @@ namespace GameFramework.UI.Extension
             foreach (DictionaryEntry one in data.ToDictTable())
             {
                 Debug.Log(one.Value);
-                OptionData temp = new OptionData();
-                temp.text = (one.Value).ToString();
-                options.Add(temp);
+                OptionData option = new OptionData();
+                option.text = one.Value.ToString();
+                options.Add(option);
             }
         }
         
@@ -95,9 +95,9 @@ namespace GameFramework.UI.Extension
             options.Clear();
             foreach (DictionaryEntry one in data.ToDictTable())
             {
-                OptionData temp = new OptionData();
-                temp.image = (one.Value) as Sprite;
-                options.Add(temp);
+                OptionData option = new OptionData();
+                option.image = one.Value as Sprite;
+                options.Add(option);
             }
         }
     }
