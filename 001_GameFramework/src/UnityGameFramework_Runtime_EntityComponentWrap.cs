@@ -124,8 +124,8 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int entityId = (int)LuaDLL.lua_tonumber(L, 2);
@@ -133,7 +133,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				LuaDLL.lua_pushboolean(L, obj);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<string>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				string entityAssetName = ToLua.ToString(L, 2);
@@ -159,8 +159,8 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int entityId = (int)LuaDLL.lua_tonumber(L, 2);
@@ -168,7 +168,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				ToLua.PushSealed(L, entity);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<string>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				string entityAssetName = ToLua.ToString(L, 2);
@@ -292,26 +292,26 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 5)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 5)
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
-				int serialId = (int)LuaDLL.luaL_checknumber(L, 2);
+				int entityId = (int)LuaDLL.luaL_checknumber(L, 2);
 				Type entityLogicType = ToLua.CheckMonoType(L, 3);
 				string entityAssetName = ToLua.CheckString(L, 4);
 				string entityGroupName = ToLua.CheckString(L, 5);
-				entityComponent.ShowEntity(serialId, entityLogicType, entityAssetName, entityGroupName);
+				entityComponent.ShowEntity(entityId, entityLogicType, entityAssetName, entityGroupName);
 				result = 0;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
-				int serialId2 = (int)LuaDLL.luaL_checknumber(L, 2);
+				int entityId2 = (int)LuaDLL.luaL_checknumber(L, 2);
 				Type entityLogicType2 = ToLua.CheckMonoType(L, 3);
 				string entityAssetName2 = ToLua.CheckString(L, 4);
 				string entityGroupName2 = ToLua.CheckString(L, 5);
 				object userData = ToLua.ToVarObject(L, 6);
-				entityComponent2.ShowEntity(serialId2, entityLogicType2, entityAssetName2, entityGroupName2, userData);
+				entityComponent2.ShowEntity(entityId2, entityLogicType2, entityAssetName2, entityGroupName2, userData);
 				result = 0;
 			}
 			else
@@ -332,30 +332,30 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
-				int serialId = (int)LuaDLL.lua_tonumber(L, 2);
-				entityComponent.HideEntity(serialId);
+				int entityId = (int)LuaDLL.lua_tonumber(L, 2);
+				entityComponent.HideEntity(entityId);
 				result = 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity entity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
 				entityComponent2.HideEntity(entity);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent3 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
-				int serialId2 = (int)LuaDLL.lua_tonumber(L, 2);
+				int entityId2 = (int)LuaDLL.lua_tonumber(L, 2);
 				object userData = ToLua.ToVarObject(L, 3);
-				entityComponent3.HideEntity(serialId2, userData);
+				entityComponent3.HideEntity(entityId2, userData);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent4 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity entity2 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -381,14 +381,14 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				entityComponent.HideAllLoadedEntities();
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				object userData = ToLua.ToVarObject(L, 2);
@@ -431,8 +431,8 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId = (int)LuaDLL.lua_tonumber(L, 2);
@@ -440,7 +440,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				ToLua.PushSealed(L, parentEntity);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -466,8 +466,8 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int parentEntityId = (int)LuaDLL.lua_tonumber(L, 2);
@@ -475,7 +475,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				ToLua.Push(L, childEntities);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity parentEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -501,8 +501,8 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3 && TypeChecker.CheckTypes<int, int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3 && TypeChecker.CheckTypes<int, int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId = (int)LuaDLL.lua_tonumber(L, 2);
@@ -510,7 +510,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent.AttachEntity(childEntityId, parentEntityId);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId2 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -518,7 +518,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent2.AttachEntity(childEntityId2, parentEntity);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent3 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -526,7 +526,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent3.AttachEntity(childEntity, parentEntityId2);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent4 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity2 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -534,7 +534,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent4.AttachEntity(childEntity2, parentEntity2);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, int, string>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, int, string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent5 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId3 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -543,7 +543,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent5.AttachEntity(childEntityId3, parentEntityId3, parentTransformPath);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, int, UnityEngine.Transform>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, int, UnityEngine.Transform>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent6 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId4 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -552,7 +552,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent6.AttachEntity(childEntityId4, parentEntityId4, parentTransform);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, int, object>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, int, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent7 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId5 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -561,7 +561,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent7.AttachEntity(childEntityId5, parentEntityId5, userData);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, string>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent8 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId6 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -570,7 +570,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent8.AttachEntity(childEntityId6, parentEntity, parentTransformPath2);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, UnityEngine.Transform>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, UnityEngine.Transform>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent9 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId7 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -579,7 +579,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent9.AttachEntity(childEntityId7, parentEntity2, parentTransform2);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, object>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent10 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId8 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -588,7 +588,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent10.AttachEntity(childEntityId8, parentEntity3, userData2);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, string>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent11 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -597,7 +597,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent11.AttachEntity(childEntity, parentEntityId6, parentTransformPath3);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, UnityEngine.Transform>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, UnityEngine.Transform>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent12 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity2 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -606,7 +606,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent12.AttachEntity(childEntity2, parentEntityId7, parentTransform3);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, object>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent13 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity3 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -615,7 +615,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent13.AttachEntity(childEntity3, parentEntityId8, userData3);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, UnityEngine.Transform>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, UnityEngine.Transform>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent15 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity5 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -624,7 +624,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent15.AttachEntity(childEntity5, parentEntity5, parentTransform4);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, string>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, string>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent14 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity4 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -633,7 +633,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent14.AttachEntity(childEntity4, parentEntity4, parentTransformPath4);
 				result = 0;
 			}
-			else if (num == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, object>(L, 2))
+			else if (count == 4 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent16 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity6 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -642,7 +642,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent16.AttachEntity(childEntity6, parentEntity6, userData4);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<int, int, string, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<int, int, string, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent17 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId9 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -652,7 +652,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent17.AttachEntity(childEntityId9, parentEntityId9, parentTransformPath5, userData5);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<int, int, UnityEngine.Transform, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<int, int, UnityEngine.Transform, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent18 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId10 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -662,7 +662,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent18.AttachEntity(childEntityId10, parentEntityId10, parentTransform5, userData6);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, string, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, string, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent19 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId11 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -672,7 +672,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent19.AttachEntity(childEntityId11, parentEntity7, parentTransformPath6, userData7);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, UnityEngine.Transform, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<int, UnityGameFramework.Runtime.Entity, UnityEngine.Transform, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent20 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId12 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -682,7 +682,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent20.AttachEntity(childEntityId12, parentEntity8, parentTransform6, userData8);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, string, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, string, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent21 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity7 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -692,7 +692,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent21.AttachEntity(childEntity7, parentEntityId11, parentTransformPath7, userData9);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, UnityEngine.Transform, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, int, UnityEngine.Transform, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent22 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity8 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -702,7 +702,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent22.AttachEntity(childEntity8, parentEntityId12, parentTransform7, userData10);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, string, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, string, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent23 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity9 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -712,7 +712,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent23.AttachEntity(childEntity9, parentEntity9, parentTransformPath8, userData11);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, UnityEngine.Transform, object>(L, 2))
+			else if (count == 5 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, UnityGameFramework.Runtime.Entity, UnityEngine.Transform, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent24 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity10 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -740,22 +740,22 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId = (int)LuaDLL.lua_tonumber(L, 2);
 				entityComponent.DetachEntity(childEntityId);
 				result = 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
 				entityComponent2.DetachEntity(childEntity);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent3 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int childEntityId2 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -763,7 +763,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent3.DetachEntity(childEntityId2, userData);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent4 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity childEntity2 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
@@ -789,22 +789,22 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int parentEntityId = (int)LuaDLL.lua_tonumber(L, 2);
 				entityComponent.DetachChildEntities(parentEntityId);
 				result = 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent2 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity parentEntity = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
 				entityComponent2.DetachChildEntities(parentEntity);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<int, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent3 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				int parentEntityId2 = (int)LuaDLL.lua_tonumber(L, 2);
@@ -812,7 +812,7 @@ public class UnityGameFramework_Runtime_EntityComponentWrap
 				entityComponent3.DetachChildEntities(parentEntityId2, userData);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityGameFramework.Runtime.Entity, object>(L, 2))
 			{
 				UnityGameFramework.Runtime.EntityComponent entityComponent4 = (UnityGameFramework.Runtime.EntityComponent)ToLua.CheckObject(L, 1, typeof(UnityGameFramework.Runtime.EntityComponent));
 				UnityGameFramework.Runtime.Entity parentEntity2 = (UnityGameFramework.Runtime.Entity)ToLua.ToObject(L, 2);
