@@ -47,7 +47,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -66,7 +66,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -86,7 +86,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -104,7 +104,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -122,7 +122,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -141,7 +141,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -162,7 +162,7 @@ public class PageViewWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -176,15 +176,15 @@ public class PageViewWrap
 			ToLua.CheckArgsCount(L, 2);
 			// ToObject does not type-check either side. UnityEngine.Object's == treats a destroyed
 			// object as equal to null.
-			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool b = obj == obj2;
-			LuaDLL.lua_pushboolean(L, b);
+			UnityEngine.Object left = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object right = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool equal = left == right;
+			LuaDLL.lua_pushboolean(L, equal);
 			result = 1;
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -202,7 +202,7 @@ public class PageViewWrap
 			// at the cast, and both are reported through the catch.
 			obj = ToLua.ToObject(L, 1);
 			float smooting = ((PageView)obj).smooting;
-			LuaDLL.lua_pushnumber(L, (double)smooting);
+			LuaDLL.lua_pushnumber(L, smooting);
 			result = 1;
 		}
 		catch (Exception e)
@@ -231,8 +231,5 @@ public class PageViewWrap
 			result = LuaDLL.toluaL_exception(L, e, obj, "attempt to index smooting on a nil value");
 		}
 		return result;
-	}
-
-	public PageViewWrap() {
 	}
 }

@@ -39,7 +39,7 @@ public class RadioButtonWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -59,7 +59,7 @@ public class RadioButtonWrap
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -73,15 +73,15 @@ public class RadioButtonWrap
 			ToLua.CheckArgsCount(L, 2);
 			// Neither side is type-checked. UnityEngine.Object's == makes a destroyed component
 			// compare equal to null.
-			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool b = obj == obj2;
-			LuaDLL.lua_pushboolean(L, b);
+			UnityEngine.Object left = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object right = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool equal = left == right;
+			LuaDLL.lua_pushboolean(L, equal);
 			result = 1;
 		}
 		catch (Exception e)
 		{
-			result = LuaDLL.toluaL_exception(L, e, null, null);
+			result = LuaDLL.toluaL_exception(L, e);
 		}
 		return result;
 	}
@@ -289,8 +289,5 @@ public class RadioButtonWrap
 			result = LuaDLL.toluaL_exception(L, e, obj, "attempt to index pageNum on a nil value");
 		}
 		return result;
-	}
-
-	public RadioButtonWrap() {
 	}
 }

@@ -1,4 +1,4 @@
-public class TargetParticleWrap :System.Object{
+public class TargetParticleWrap {
 	public static void Register(LuaInterface.LuaState L) {
 		L.BeginClass(typeof(TargetParticle), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("setTarget", new LuaInterface.LuaCSFunction(setTarget));
