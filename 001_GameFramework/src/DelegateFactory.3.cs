@@ -11,11 +11,7 @@ public partial class DelegateFactory
     /// </summary>
     private bool Check_DG_Tweening_Core_DOGetter_double(IntPtr L, int pos)
     {
-        // This if/return pair gives the same result as returning the call directly, which is the
-        // form the other Check methods use.
-        if (TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<double>), L, pos))
-            return true;
-        return false;
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<double>), L, pos);
     }
 
     /// <summary>

@@ -19,27 +19,27 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
             // With flag false the wrapper gets only func. Any self passed in is dropped, even when
             // it is non-null.
-            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
             // Binds Call, the entry point that takes no table.
-            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> target = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(Delegate4Lua.Call);
-            // Reads target.Method, so it can only run once the delegate exists. Each call makes a
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target.Call);
+            // Reads result.Method, so it can only run once the delegate exists. Each call makes a
             // new wrapper, so two delegates built from the same func compare unequal. Removing one
             // from an event needs the exact instance that was added.
-            Delegate4Lua.method = target.Method;
-            return target;
+            target.method = result.Method;
+            return result;
         }
         else
         {
             // The table goes to the wrapper along with the function, and the delegate binds
             // CallWithSelf instead of Call.
-            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> target = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -74,19 +74,19 @@ public partial class DelegateFactory
                 return default(UnityEngine.Color);
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.Color> target = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> result = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.Color> target = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> result = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -114,19 +114,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Color> target = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> result = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Color> target = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> result = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -153,19 +153,19 @@ public partial class DelegateFactory
                 return default(UnityEngine.Rect);
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.Rect> target = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.Rect> target = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -190,19 +190,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Rect> target = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Rect> target = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -230,19 +230,19 @@ public partial class DelegateFactory
                 return null;
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> target = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event Delegate4Lua = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> target = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -267,19 +267,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> target = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event Delegate4Lua = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> target = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -305,21 +305,21 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
             // Same pattern as the setters: flag false binds Call and keeps no table.
-            DG_Tweening_TweenCallback_Event Delegate4Lua = new DG_Tweening_TweenCallback_Event(func);
-            DG.Tweening.TweenCallback target = new DG.Tweening.TweenCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_TweenCallback_Event target = new DG_Tweening_TweenCallback_Event(func);
+            DG.Tweening.TweenCallback result = new DG.Tweening.TweenCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
             // flag true keeps the table and binds CallWithSelf.
-            DG_Tweening_TweenCallback_Event Delegate4Lua = new DG_Tweening_TweenCallback_Event(func, self);
-            DG.Tweening.TweenCallback target = new DG.Tweening.TweenCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_TweenCallback_Event target = new DG_Tweening_TweenCallback_Event(func, self);
+            DG.Tweening.TweenCallback result = new DG.Tweening.TweenCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -344,19 +344,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            DG_Tweening_TweenCallback_int_Event Delegate4Lua = new DG_Tweening_TweenCallback_int_Event(func);
-            DG.Tweening.TweenCallback<int> target = new DG.Tweening.TweenCallback<int>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_TweenCallback_int_Event target = new DG_Tweening_TweenCallback_int_Event(func);
+            DG.Tweening.TweenCallback<int> result = new DG.Tweening.TweenCallback<int>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            DG_Tweening_TweenCallback_int_Event Delegate4Lua = new DG_Tweening_TweenCallback_int_Event(func, self);
-            DG.Tweening.TweenCallback<int> target = new DG.Tweening.TweenCallback<int>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            DG_Tweening_TweenCallback_int_Event target = new DG_Tweening_TweenCallback_int_Event(func, self);
+            DG.Tweening.TweenCallback<int> result = new DG.Tweening.TweenCallback<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -381,19 +381,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_Camera_CameraCallback_Event Delegate4Lua = new UnityEngine_Camera_CameraCallback_Event(func);
-            UnityEngine.Camera.CameraCallback target = new UnityEngine.Camera.CameraCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func);
+            UnityEngine.Camera.CameraCallback result = new UnityEngine.Camera.CameraCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_Camera_CameraCallback_Event Delegate4Lua = new UnityEngine_Camera_CameraCallback_Event(func, self);
-            UnityEngine.Camera.CameraCallback target = new UnityEngine.Camera.CameraCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func, self);
+            UnityEngine.Camera.CameraCallback result = new UnityEngine.Camera.CameraCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -419,19 +419,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_Application_AdvertisingIdentifierCallback_Event Delegate4Lua = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
-            UnityEngine.Application.AdvertisingIdentifierCallback target = new UnityEngine.Application.AdvertisingIdentifierCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_AdvertisingIdentifierCallback_Event target = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
+            UnityEngine.Application.AdvertisingIdentifierCallback result = new UnityEngine.Application.AdvertisingIdentifierCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_Application_AdvertisingIdentifierCallback_Event Delegate4Lua = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func, self);
-            UnityEngine.Application.AdvertisingIdentifierCallback target = new UnityEngine.Application.AdvertisingIdentifierCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_AdvertisingIdentifierCallback_Event target = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func, self);
+            UnityEngine.Application.AdvertisingIdentifierCallback result = new UnityEngine.Application.AdvertisingIdentifierCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -456,19 +456,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_Application_LowMemoryCallback_Event Delegate4Lua = new UnityEngine_Application_LowMemoryCallback_Event(func);
-            UnityEngine.Application.LowMemoryCallback target = new UnityEngine.Application.LowMemoryCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_LowMemoryCallback_Event target = new UnityEngine_Application_LowMemoryCallback_Event(func);
+            UnityEngine.Application.LowMemoryCallback result = new UnityEngine.Application.LowMemoryCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_Application_LowMemoryCallback_Event Delegate4Lua = new UnityEngine_Application_LowMemoryCallback_Event(func, self);
-            UnityEngine.Application.LowMemoryCallback target = new UnityEngine.Application.LowMemoryCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_LowMemoryCallback_Event target = new UnityEngine_Application_LowMemoryCallback_Event(func, self);
+            UnityEngine.Application.LowMemoryCallback result = new UnityEngine.Application.LowMemoryCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -493,19 +493,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_Application_LogCallback_Event Delegate4Lua = new UnityEngine_Application_LogCallback_Event(func);
-            UnityEngine.Application.LogCallback target = new UnityEngine.Application.LogCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_LogCallback_Event target = new UnityEngine_Application_LogCallback_Event(func);
+            UnityEngine.Application.LogCallback result = new UnityEngine.Application.LogCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_Application_LogCallback_Event Delegate4Lua = new UnityEngine_Application_LogCallback_Event(func, self);
-            UnityEngine.Application.LogCallback target = new UnityEngine.Application.LogCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_Application_LogCallback_Event target = new UnityEngine_Application_LogCallback_Event(func, self);
+            UnityEngine.Application.LogCallback result = new UnityEngine.Application.LogCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -530,19 +530,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            System_Action_bool_Event Delegate4Lua = new System_Action_bool_Event(func);
-            System.Action<System.Boolean> target = new System.Action<System.Boolean>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_bool_Event target = new System_Action_bool_Event(func);
+            System.Action<System.Boolean> result = new System.Action<System.Boolean>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            System_Action_bool_Event Delegate4Lua = new System_Action_bool_Event(func, self);
-            System.Action<System.Boolean> target = new System.Action<System.Boolean>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_bool_Event target = new System_Action_bool_Event(func, self);
+            System.Action<System.Boolean> result = new System.Action<System.Boolean>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -567,19 +567,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            System_Action_string_Event Delegate4Lua = new System_Action_string_Event(func);
-            System.Action<System.String> target = new System.Action<System.String>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_string_Event target = new System_Action_string_Event(func);
+            System.Action<System.String> result = new System.Action<System.String>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            System_Action_string_Event Delegate4Lua = new System_Action_string_Event(func, self);
-            System.Action<System.String> target = new System.Action<System.String>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_string_Event target = new System_Action_string_Event(func, self);
+            System.Action<System.String> result = new System.Action<System.String>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -605,22 +605,22 @@ public partial class DelegateFactory
             {
                 // Whenever no Lua function is given, a caller that polls this delegate always gets
                 // false.
-                return (System.Boolean)false;
+                return false;
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            System_Func_bool_Event Delegate4Lua = new System_Func_bool_Event(func);
-            System.Func<System.Boolean> target = new System.Func<System.Boolean>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Func_bool_Event target = new System_Func_bool_Event(func);
+            System.Func<System.Boolean> result = new System.Func<System.Boolean>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            System_Func_bool_Event Delegate4Lua = new System_Func_bool_Event(func, self);
-            System.Func<System.Boolean> target = new System.Func<System.Boolean>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Func_bool_Event target = new System_Func_bool_Event(func, self);
+            System.Func<System.Boolean> result = new System.Func<System.Boolean>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -646,19 +646,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_AudioClip_PCMReaderCallback_Event Delegate4Lua = new UnityEngine_AudioClip_PCMReaderCallback_Event(func);
-            UnityEngine.AudioClip.PCMReaderCallback target = new UnityEngine.AudioClip.PCMReaderCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_AudioClip_PCMReaderCallback_Event target = new UnityEngine_AudioClip_PCMReaderCallback_Event(func);
+            UnityEngine.AudioClip.PCMReaderCallback result = new UnityEngine.AudioClip.PCMReaderCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_AudioClip_PCMReaderCallback_Event Delegate4Lua = new UnityEngine_AudioClip_PCMReaderCallback_Event(func, self);
-            UnityEngine.AudioClip.PCMReaderCallback target = new UnityEngine.AudioClip.PCMReaderCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_AudioClip_PCMReaderCallback_Event target = new UnityEngine_AudioClip_PCMReaderCallback_Event(func, self);
+            UnityEngine.AudioClip.PCMReaderCallback result = new UnityEngine.AudioClip.PCMReaderCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -683,19 +683,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            UnityEngine_AudioClip_PCMSetPositionCallback_Event Delegate4Lua = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
-            UnityEngine.AudioClip.PCMSetPositionCallback target = new UnityEngine.AudioClip.PCMSetPositionCallback(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_AudioClip_PCMSetPositionCallback_Event target = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
+            UnityEngine.AudioClip.PCMSetPositionCallback result = new UnityEngine.AudioClip.PCMSetPositionCallback(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            UnityEngine_AudioClip_PCMSetPositionCallback_Event Delegate4Lua = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func, self);
-            UnityEngine.AudioClip.PCMSetPositionCallback target = new UnityEngine.AudioClip.PCMSetPositionCallback(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            UnityEngine_AudioClip_PCMSetPositionCallback_Event target = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func, self);
+            UnityEngine.AudioClip.PCMSetPositionCallback result = new UnityEngine.AudioClip.PCMSetPositionCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 
@@ -720,19 +720,19 @@ public partial class DelegateFactory
             {
             };
         }
-        else if (flag == false)
+        else if (!flag)
         {
-            System_Action_UnityEngine_AsyncOperation_Event Delegate4Lua = new System_Action_UnityEngine_AsyncOperation_Event(func);
-            System.Action<UnityEngine.AsyncOperation> target = new System.Action<UnityEngine.AsyncOperation>(Delegate4Lua.Call);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_UnityEngine_AsyncOperation_Event target = new System_Action_UnityEngine_AsyncOperation_Event(func);
+            System.Action<UnityEngine.AsyncOperation> result = new System.Action<UnityEngine.AsyncOperation>(target.Call);
+            target.method = result.Method;
+            return result;
         }
         else
         {
-            System_Action_UnityEngine_AsyncOperation_Event Delegate4Lua = new System_Action_UnityEngine_AsyncOperation_Event(func, self);
-            System.Action<UnityEngine.AsyncOperation> target = new System.Action<UnityEngine.AsyncOperation>(Delegate4Lua.CallWithSelf);
-            Delegate4Lua.method = target.Method;
-            return target;
+            System_Action_UnityEngine_AsyncOperation_Event target = new System_Action_UnityEngine_AsyncOperation_Event(func, self);
+            System.Action<UnityEngine.AsyncOperation> result = new System.Action<UnityEngine.AsyncOperation>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
         }
     }
 

@@ -85,8 +85,7 @@ public partial class DelegateFactory
 		{
 			return new GameFramework.Resource.DecryptResourceCallback((param0,param1,param2,param3,param4,param5,param6) =>
 			{
-				byte[] ret=null;
-				return ret;
+				return null;
 			}
 			);
 		}
@@ -391,8 +390,7 @@ public partial class DelegateFactory
 		{
 			return new UnityEngine.UI.InputField.OnValidateInput((param0,param1,param2) =>
 			{
-				char ret= '\0';
-				return ret;
+				return '\0';
 			}
 			);
 		}
