@@ -586,38 +586,8 @@ namespace GameFramework.Network
                 source = data[prop.name];
                 switch (prop.type)
                 {
-                    case "int":
-                        writeInt(Convert.ToInt32(source));
-                        break;
-                    case "uint":
-                        writeUint(Convert.ToUInt32(source));
-                        break;
-                    case "float":
-                        writeFloat(Convert.ToSingle(source));
-                        break;
-                    case "short":
-                        writeShort(Convert.ToInt16(source));
-                        break;
-                    case "ushort":
-                        writeUshort(Convert.ToUInt16(source));
-                        break;
-                    case "long":
-                        writeLong(Convert.ToInt64(source));
-                        break;
-                    case "ulong":
-                        writeUlong(Convert.ToUInt64(source));
-                        break;
-                    case "char":
-                        writeByte(Convert.ToByte(source));
-                        break;
-                    case "byte":
-                        writeSByte(Convert.ToSByte(source));
-                        break;
                     case "binary":
                         writeBytes(data.GetTable<byte[]>(prop.name));
-                        break;
-                    case "string":
-                        writeString(source.ToString());
                         break;
                     case "array":
                         var array = (source as LuaTable).ToDictTable();
@@ -645,6 +615,9 @@ namespace GameFramework.Network
                             writeBaseType(pair.Key, prop.keyType);
                             if (!writeBaseType(pair.Value, prop.valueType)) { writeLuaTable(pair.Value as LuaTable, prop.strust); }
                         }
+                        break;
+                    default:
+                        writeBaseType(source, prop.type);
                         break;
                 }
             }
